@@ -1,0 +1,1095 @@
+namespace GalneNix
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    internal sealed partial class _INautilusSystemControlEvents_EventProvider : _INautilusSystemControlEvents_Event, IDisposable
+    {
+        /// <summary>
+        /// Exposes the system-control COM events as .NET events. The provider connects on the first
+        /// subscription and releases the connection point once the last handler of any event is
+        /// removed.
+        /// </summary>
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+        /// <summary>
+        /// One sink per added handler, in order of adding. Null before the first add and again
+        /// after the last remove.
+        /// </summary>
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
+        /// <summary>
+        /// The container's connection point for the event interface; every sink in the list is
+        /// advised on it with its own cookie.
+        /// </summary>
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+        private void Init()
+        {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint localConnectionPoint = null;
+            Guid eventId;
+            // Guid(byte[]) needs exactly 16 bytes and reads the first three fields little-endian,
+            // so this array is not in the order of the GUID's text form. It names the event
+            // interface whose connection point is looked up.
+            byte[] __eventId = { 0xE1, 0x13, 0xFF, 0xA4, 0x76, 0x9B, 0x1D, 0x4D, 0xBC, 0x1B, 0x3E, 0x35, 0x63, 0x04, 0x0C, 0xBB };
+            eventId = new Guid(__eventId);
+            // ComTypes.IConnectionPointContainer turns a failing HRESULT into an exception, so a
+            // container without this connection point makes the add throw before any sink is
+            // created.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out localConnectionPoint);
+            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) localConnectionPoint;
+            // Init runs only while m_ConnectionPoint is null, so replacing the list here never
+            // drops sinks that are still advised.
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        public event _INautilusSystemControlEvents_OnGetProductEventHandler OnGetProduct
+        {
+            add
+            {
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    // Enter with ref locktaken lets finally call Exit only when the lock was
+                    // really taken. The lock is on this, so other code holding a lock on the
+                    // provider blocks subscribing and unsubscribing.
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    // m_ConnectionPoint and m_aEventSinkHelpers are set together in Init and
+                    // cleared together on the last remove, so a null point means no sink is
+                    // advised.
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    // Every add advises a new sink that holds just this one delegate. The
+                    // connection point calls every advised sink for every event, and a sink whose
+                    // delegate for that event is null does nothing.
+                    sinkHelper = new _INautilusSystemControlEvents_SinkHelper();
+                    localCookie = 0;
+                    // Advise runs before the delegate is stored, so an event raised in between
+                    // reaches a sink with a null delegate and is ignored. If Advise throws, the
+                    // sink is never added to the list, and finally still releases the lock.
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    // The cookie is kept on the sink because Unadvise needs it to detach exactly
+                    // this sink.
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetProductDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    // A null list means nothing is subscribed. Removing then, or removing a
+                    // handler that was never added, changes nothing.
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusSystemControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            // Only the first sink whose delegate for this event equals value is
+                            // removed. Each add made its own sink and cookie, so a handler added
+                            // twice needs two removes to detach both.
+                            if ((sinkHelper.m_OnGetProductDelegate != null) && sinkHelper.m_OnGetProductDelegate.Equals(value))
+                            {
+                                // The sink leaves the list before Unadvise is called. If Unadvise
+                                // throws, the exception reaches the caller after finally releases
+                                // the lock.
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                // count was read before RemoveAt, so count <= 1 means the list has
+                                // just become empty. Only then is the connection point released
+                                // and both fields set to null, so the next add runs Init again and
+                                // looks the point up anew.
+                                if (count <= 1)
+                                {
+                                    // Releases the runtime callable wrapper of the connection
+                                    // point only. The container stays referenced so a later Init
+                                    // can look the point up again.
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same add and remove rules as OnGetProduct. Each sink made here holds only the
+        /// OnGetCompany delegate.
+        /// </summary>
+        public event _INautilusSystemControlEvents_OnGetCompanyEventHandler OnGetCompany
+        {
+            add
+            {
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusSystemControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetCompanyDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusSystemControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            // Matches only sinks that carry an OnGetCompany delegate, so handlers
+                            // of other events are never removed by this accessor.
+                            if ((sinkHelper.m_OnGetCompanyDelegate != null) && sinkHelper.m_OnGetCompanyDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same add and remove rules as OnGetProduct. Each sink made here holds only the
+        /// OnGetVersion delegate.
+        /// </summary>
+        public event _INautilusSystemControlEvents_OnGetVersionEventHandler OnGetVersion
+        {
+            add
+            {
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusSystemControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetVersionDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusSystemControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            // Matches only sinks carrying an OnGetVersion delegate; a handler not
+                            // found here leaves the list unchanged.
+                            if ((sinkHelper.m_OnGetVersionDelegate != null) && sinkHelper.m_OnGetVersionDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same add and remove rules as OnGetProduct. Each sink made here holds only the
+        /// OnGetOsType delegate.
+        /// </summary>
+        public event _INautilusSystemControlEvents_OnGetOsTypeEventHandler OnGetOsType
+        {
+            add
+            {
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusSystemControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetOsTypeDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusSystemControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            // Matches only sinks carrying an OnGetOsType delegate; the first match
+                            // is removed and the loop ends.
+                            if ((sinkHelper.m_OnGetOsTypeDelegate != null) && sinkHelper.m_OnGetOsTypeDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same add and remove rules as OnGetProduct. Each sink made here holds only the
+        /// OnGetCpuType delegate.
+        /// </summary>
+        public event _INautilusSystemControlEvents_OnGetCpuTypeEventHandler OnGetCpuType
+        {
+            add
+            {
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusSystemControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetCpuTypeDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusSystemControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            // Matches only sinks carrying an OnGetCpuType delegate; the first
+                            // match is removed and the loop ends.
+                            if ((sinkHelper.m_OnGetCpuTypeDelegate != null) && sinkHelper.m_OnGetCpuTypeDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same add and remove rules as OnGetProduct. Each sink made here holds only the
+        /// OnGetComputerName delegate.
+        /// </summary>
+        public event _INautilusSystemControlEvents_OnGetComputerNameEventHandler OnGetComputerName
+        {
+            add
+            {
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusSystemControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetComputerNameDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusSystemControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            // Matches only sinks carrying an OnGetComputerName delegate; the first
+                            // match is removed and the loop ends.
+                            if ((sinkHelper.m_OnGetComputerNameDelegate != null) && sinkHelper.m_OnGetComputerNameDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same add and remove rules as OnGetProduct. Each sink made here holds only the
+        /// OnGetComputerDetails delegate.
+        /// </summary>
+        public event _INautilusSystemControlEvents_OnGetComputerDetailsEventHandler OnGetComputerDetails
+        {
+            add
+            {
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusSystemControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetComputerDetailsDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusSystemControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusSystemControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            // Matches only sinks carrying an OnGetComputerDetails delegate; the
+                            // first match is removed and the loop ends.
+                            if ((sinkHelper.m_OnGetComputerDetailsDelegate != null) && sinkHelper.m_OnGetComputerDetailsDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        public _INautilusSystemControlEvents_EventProvider(object container)
+        {
+            // The cast throws InvalidCastException when container is not a connection point
+            // container. Nothing is looked up or advised until the first handler is added.
+            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
+        }
+
+        public void Dispose()
+        {
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    internal sealed partial class _INautilusImageListControlEvents_EventProvider : _INautilusImageListControlEvents_Event, IDisposable
+    {
+        /// <summary>
+        /// Exposes the image-list COM events as .NET events, with the same rules as the
+        /// system-control provider: the provider connects on the first add and releases the
+        /// connection point when the last handler is removed.
+        /// </summary>
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+        private void Init()
+        {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint localConnectionPoint = null;
+            Guid eventId;
+            // The 16-byte id of the image-list event interface. The same Guid(byte[]) byte-order
+            // rule applies as in the system-control provider.
+            byte[] __eventId = { 0xCB, 0xDE, 0x26, 0x87, 0x78, 0xDE, 0x71, 0x42, 0x9A, 0xF7, 0xA8, 0x39, 0x9E, 0x78, 0x56, 0xD1 };
+            eventId = new Guid(__eventId);
+            // A failing HRESULT here is thrown, so the add fails before a sink is made.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out localConnectionPoint);
+            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) localConnectionPoint;
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+
+        /// <summary>
+        /// Each add advises a new sink holding only the OnGetLargeImageListHandle delegate; a
+        /// handler added twice needs two removes.
+        /// </summary>
+        public event _INautilusImageListControlEvents_OnGetLargeImageListHandleEventHandler OnGetLargeImageListHandle
+        {
+            add
+            {
+                _INautilusImageListControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusImageListControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetLargeImageListHandleDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusImageListControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusImageListControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            if ((sinkHelper.m_OnGetLargeImageListHandleDelegate != null) && sinkHelper.m_OnGetLargeImageListHandleDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                // count is the size before RemoveAt, so this branch runs only when
+                                // the list has just become empty.
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same rules as OnGetLargeImageListHandle. Each sink made here holds only the
+        /// OnGetSmallImageListHandle delegate.
+        /// </summary>
+        public event _INautilusImageListControlEvents_OnGetSmallImageListHandleEventHandler OnGetSmallImageListHandle
+        {
+            add
+            {
+                _INautilusImageListControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusImageListControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetSmallImageListHandleDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusImageListControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusImageListControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            if ((sinkHelper.m_OnGetSmallImageListHandleDelegate != null) && sinkHelper.m_OnGetSmallImageListHandleDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same rules as OnGetLargeImageListHandle. Each sink made here holds only the OnAddIcon
+        /// delegate.
+        /// </summary>
+        public event _INautilusImageListControlEvents_OnAddIconEventHandler OnAddIcon
+        {
+            add
+            {
+                _INautilusImageListControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusImageListControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnAddIconDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusImageListControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusImageListControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            if ((sinkHelper.m_OnAddIconDelegate != null) && sinkHelper.m_OnAddIconDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same rules as OnGetLargeImageListHandle. Each sink made here holds only the
+        /// OnGetSmallIcon delegate.
+        /// </summary>
+        public event _INautilusImageListControlEvents_OnGetSmallIconEventHandler OnGetSmallIcon
+        {
+            add
+            {
+                _INautilusImageListControlEvents_SinkHelper sinkHelper;
+                int localCookie;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_ConnectionPoint == null)
+                    {
+                        this.Init();
+                    }
+                    sinkHelper = new _INautilusImageListControlEvents_SinkHelper();
+                    localCookie = 0;
+                    this.m_ConnectionPoint.Advise(sinkHelper, out localCookie);
+                    sinkHelper.m_dwCookie = localCookie;
+                    sinkHelper.m_OnGetSmallIconDelegate = value;
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+            remove
+            {
+                int index;
+                int count;
+                _INautilusImageListControlEvents_SinkHelper sinkHelper;
+                bool locktaken = false;
+                try
+                {
+                    System.Threading.Monitor.Enter(this, ref locktaken);
+                    if (this.m_aEventSinkHelpers != null)
+                    {
+                        count = this.m_aEventSinkHelpers.Count;
+                        index = 0;
+                        while (index < count)
+                        {
+                            sinkHelper = (_INautilusImageListControlEvents_SinkHelper) this.m_aEventSinkHelpers[index];
+                            if ((sinkHelper.m_OnGetSmallIconDelegate != null) && sinkHelper.m_OnGetSmallIconDelegate.Equals(value))
+                            {
+                                this.m_aEventSinkHelpers.RemoveAt(index);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                    this.m_ConnectionPoint = null;
+                                    this.m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            index = (index + 1);
+                        }
+                    }
+                }
+                finally
+                {
+                    if (locktaken)
+                    {
+                        System.Threading.Monitor.Exit(this);
+                    }
+                }
+            }
+        }
+
+        public _INautilusImageListControlEvents_EventProvider(object container)
+        {
+            // The cast throws InvalidCastException when container is not a connection point
+            // container. No connection is made until the first add.
+            this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer) container;
+        }
+
+        public void Dispose()
+        {
+            this.Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+    /// <summary>
+    /// ClassInterface None stops COM from getting a generated class interface, so the sink is
+    /// reached only through the event interface it implements. FHidden hides the type in type
+    /// library listings.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class _INautilusImageListControlEvents_SinkHelper : _INautilusImageListControlEvents
+    {
+        /// <summary>
+        /// The provider sets at most one of these four delegates per sink; the others stay null,
+        /// and their calls are ignored.
+        /// </summary>
+        public _INautilusImageListControlEvents_OnGetLargeImageListHandleEventHandler m_OnGetLargeImageListHandleDelegate;
+
+        public _INautilusImageListControlEvents_OnGetSmallImageListHandleEventHandler m_OnGetSmallImageListHandleDelegate;
+
+        public _INautilusImageListControlEvents_OnAddIconEventHandler m_OnAddIconDelegate;
+
+        public _INautilusImageListControlEvents_OnGetSmallIconEventHandler m_OnGetSmallIconDelegate;
+
+        /// <summary>
+        /// The Advise cookie. It is 0 until the provider stores the value returned by Advise, and
+        /// Unadvise uses it.
+        /// </summary>
+        public int m_dwCookie;
+
+        public void OnGetLargeImageListHandle(ref int arg1)
+        {
+            if (this.m_OnGetLargeImageListHandleDelegate != null)
+            {
+                // The handler takes an out parameter, so when one is set it must assign arg1, and
+                // whatever COM passed in is replaced. With no handler set, the ref value goes back
+                // to COM unchanged.
+                this.m_OnGetLargeImageListHandleDelegate(out arg1);
+            }
+        }
+
+        public void OnGetSmallImageListHandle(ref int arg1)
+        {
+            if (this.m_OnGetSmallImageListHandleDelegate != null)
+            {
+                this.m_OnGetSmallImageListHandleDelegate(out arg1);
+            }
+        }
+
+        /// <summary>
+        /// arg2 is replaced by the handler's out value only when a handler is set; otherwise COM
+        /// gets back the value it passed.
+        /// </summary>
+        public void OnAddIcon(string arg1, ref int arg2)
+        {
+            if (this.m_OnAddIconDelegate != null)
+            {
+                this.m_OnAddIconDelegate(arg1, out arg2);
+            }
+        }
+
+        /// <summary>
+        /// arg1 is passed through as given; arg2 follows the same rule as in OnAddIcon.
+        /// </summary>
+        public void OnGetSmallIcon(int arg1, ref int arg2)
+        {
+            if (this.m_OnGetSmallIconDelegate != null)
+            {
+                this.m_OnGetSmallIconDelegate(arg1, out arg2);
+            }
+        }
+
+        /// <summary>
+        /// Internal, so only this assembly creates sinks. All delegates start null, so an advised
+        /// sink ignores events until the provider assigns one.
+        /// </summary>
+        internal _INautilusImageListControlEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnGetLargeImageListHandleDelegate = null;
+            this.m_OnGetSmallImageListHandleDelegate = null;
+            this.m_OnAddIconDelegate = null;
+            this.m_OnGetSmallIconDelegate = null;
+        }
+    }
+
+    /// <summary>
+    /// Routes licensing check-out and check-in calls from COM to the stored delegates. A call whose
+    /// delegate is null does nothing.
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    public sealed class _INautilusLicensingControlEvents_SinkHelper : _INautilusLicensingControlEvents
+    {
+        public _INautilusLicensingControlEvents_OnCheckOutEventHandler m_OnCheckOutDelegate;
+
+        public _INautilusLicensingControlEvents_OnCheckInEventHandler m_OnCheckInDelegate;
+
+        /// <summary>
+        /// Advise cookie for this sink; 0 until a value from Advise is stored.
+        /// </summary>
+        public int m_dwCookie;
+
+        /// <summary>
+        /// arg3 and arg4 are replaced by the handler's out values when a handler is set; with no
+        /// handler, COM gets back the values it passed.
+        /// </summary>
+        public void OnCheckOut(string arg1, string arg2, ref string arg3, ref string arg4)
+        {
+            if (this.m_OnCheckOutDelegate != null)
+            {
+                this.m_OnCheckOutDelegate(arg1, arg2, out arg3, out arg4);
+            }
+        }
+
+        public void OnCheckIn(string arg1)
+        {
+            if (this.m_OnCheckInDelegate != null)
+            {
+                this.m_OnCheckInDelegate(arg1);
+            }
+        }
+
+        /// <summary>
+        /// Both delegates start null, so the sink ignores calls until one is assigned.
+        /// </summary>
+        internal _INautilusLicensingControlEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+            this.m_OnCheckOutDelegate = null;
+            this.m_OnCheckInDelegate = null;
+        }
+    }
+}

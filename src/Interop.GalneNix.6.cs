@@ -1,0 +1,358 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace GalneNix{
+
+	/// <summary>
+	/// Dispatch-only source interface: the host calls these members by DispId through IDispatch, so
+	/// the DispId values, not member order or names, must match the type library. Changing a DispId
+	/// or a parameter's marshalling breaks the call without a compile error.
+	/// </summary>
+	[ComImport]
+	[Guid("2C40E509-0BCF-47F7-82BB-B909F6E5550F")]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	public interface _INautilusSchemaControlEvents
+	{
+
+		/// <summary>
+		/// Identifiers in this interface are doubles, matching the automation type the host passes;
+		/// keep them double so the dispatch signature still lines up.
+		/// </summary>
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(1)]
+		void OnEntityIdFromName([In, MarshalAs(UnmanagedType.BStr)] string entityName, out double 
+				EntityID);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(2)]
+		void OnEntityNameFromId([In]double EntityID, [MarshalAs(UnmanagedType.BStr)] 
+				out string entityName);
+
+
+		/// <summary>
+		/// Two icon names come back from one call: the selected one first, then the unselected one.
+		/// </summary>
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(3)]
+		void OnEntityIconNames([In]double EntityID, [MarshalAs(UnmanagedType.BStr)] 
+				out string selectedIcon, [MarshalAs(UnmanagedType.BStr)] out string 
+				unselectedIcon);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(4)]
+		void OnGetEntityTableId([In]double EntityID, out double tableId);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(5)]
+		void OnGetEntityKeyFieldId([In]double EntityID, out double fieldId);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(6)]
+		void OnGetEntityNameFieldId([In]double EntityID, out double fieldId);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(7)]
+		void OnGetEntityFilterId([In]double EntityID, out double filterId);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(8)]
+		void OnGetTableDatabaseName([In]double tableId, [MarshalAs(UnmanagedType.BStr)] 
+				out string tableName);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(9)]
+		void OnGetFieldDatabaseName([In]double fieldId, [MarshalAs(UnmanagedType.BStr)] 
+				out string fieldName);
+
+
+		/// <summary>
+		/// Takes a table id and yields another table id, so the result can be fed back into the
+		/// table-level lookups such as OnGetTableDatabaseName.
+		/// </summary>
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(10)]
+		void OnGetTableExtraTableId([In]double tableId, out double extraTableId);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(11)]
+		void OnGetTableKeyFieldId([In]double tableId, out double fieldId);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(12)]
+		void OnGetFieldTableId([In]double fieldId, out double tableId);
+
+
+		/// <summary>
+		/// The table and field are given by database name, not by id, and the answer comes back
+		/// through the out bool rather than as a return value.
+		/// </summary>
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(13)]
+		void OnCheckFieldInTable([In, MarshalAs(UnmanagedType.BStr)] string tableName, 
+				[In, MarshalAs(UnmanagedType.BStr)] string fieldName, out bool fieldExists);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(14)]
+		void OnGetTableIdFromDatabaseName([In, MarshalAs(UnmanagedType.BStr)] string 
+				tableName, out double tableId);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(15)]
+		void OnGetTableAllowVersioning([In]double tableId, out bool allowVersioning);
+
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(16)]
+		void OnGetEntitySecurityItemPrefix([In]double EntityID, [MarshalAs(
+				UnmanagedType.BStr)] out string securityItemPrefix);
+
+	}
+
+
+	/// <summary>
+	/// Handler signatures mirror the interface methods parameter for parameter, including the BStr
+	/// marshalling and out direction, so a handler can be bound to the matching DispId;
+	/// ComVisible(false) keeps these delegate types out of any exported type library.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnCheckFieldInTableEventHandler([In,
+			MarshalAs(UnmanagedType.BStr)] string tableName, [In, MarshalAs(UnmanagedType.BStr)]
+			 string fieldName, out bool fieldExists);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnEntityIconNamesEventHandler([In] double
+			 EntityID, [MarshalAs(UnmanagedType.BStr)] out string selectedIcon, [MarshalAs(
+			UnmanagedType.BStr)] out string unselectedIcon);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnEntityIdFromNameEventHandler([In, 
+			MarshalAs(UnmanagedType.BStr)] string entityName, out double EntityID);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnEntityNameFromIdEventHandler([In] double
+			 EntityID, [MarshalAs(UnmanagedType.BStr)] out string entityName);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetEntityFilterIdEventHandler([In] double
+			 EntityID, out double filterId);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetEntityKeyFieldIdEventHandler([In] double
+			 EntityID, out double fieldId);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetEntityNameFieldIdEventHandler([In] 
+			double EntityID, out double fieldId);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetEntitySecurityItemPrefixEventHandler(
+			[In] double EntityID, [MarshalAs(UnmanagedType.BStr)] out string securityItemPrefix);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetEntityTableIdEventHandler([In] double
+			 EntityID, out double tableId);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetFieldDatabaseNameEventHandler([In] 
+			double fieldId, [MarshalAs(UnmanagedType.BStr)] out string fieldName);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetFieldTableIdEventHandler([In] double 
+			fieldId, out double tableId);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetTableAllowVersioningEventHandler([In]
+			 double tableId, out bool allowVersioning);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetTableDatabaseNameEventHandler([In] 
+			double tableId, [MarshalAs(UnmanagedType.BStr)] out string tableName);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetTableExtraTableIdEventHandler([In] 
+			double tableId, out double extraTableId);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetTableIdFromDatabaseNameEventHandler(
+			[In, MarshalAs(UnmanagedType.BStr)] string tableName, out double tableId);
+
+
+	[ComVisible(false)]
+	public delegate void _INautilusSchemaControlEvents_OnGetTableKeyFieldIdEventHandler([In] 
+			double tableId, out double fieldId);
+
+	/// <summary>
+	/// Dispatch-only source interface for host product and machine queries; each member returns its
+	/// answer as a BSTR return value rather than through an out parameter, unlike the schema
+	/// interface.
+	/// </summary>
+	[ComImport]
+	[Guid("A4FF13E1-9B76-4D1D-BC1B-3E3563040CBB")]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	public interface _INautilusSystemControlEvents
+	{
+		/// <summary>
+		/// Attribute order on these members varies but has no effect; only the DispId ties a member
+		/// to the host's call.
+		/// </summary>
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		[DispId(1)]
+		string OnGetProduct();
+
+		[DispId(2)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		string OnGetCompany();
+
+		[return: MarshalAs(UnmanagedType.BStr)]
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(3)]
+		string OnGetVersion();
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		[DispId(4)]
+		string OnGetOsType();
+
+		[DispId(5)]
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		string OnGetCpuType();
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(6)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		string OnGetComputerName();
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		[DispId(7)]
+		string OnGetComputerDetails();
+	}
+
+	/// <summary>
+	/// System handlers take no arguments and return the BStr answer directly, matching the
+	/// return-value style of _INautilusSystemControlEvents.
+	/// </summary>
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusSystemControlEvents_OnGetCompanyEventHandler();
+
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusSystemControlEvents_OnGetComputerDetailsEventHandler();
+
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusSystemControlEvents_OnGetComputerNameEventHandler();
+
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusSystemControlEvents_OnGetCpuTypeEventHandler();
+
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusSystemControlEvents_OnGetOsTypeEventHandler();
+
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusSystemControlEvents_OnGetProductEventHandler();
+
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusSystemControlEvents_OnGetVersionEventHandler();
+
+	/// <summary>
+	/// Dispatch-only source interface for the current session; names come back as BSTR strings and
+	/// identifiers as doubles, so an id is read as a double and converted by the caller if an
+	/// integer is needed.
+	/// </summary>
+	[ComImport]
+	[Guid("F1507100-39E5-4978-AC4C-5D56A2B60D30")]
+	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+	public interface _INautilusUserControlEvents
+	{
+		[return: MarshalAs(UnmanagedType.BStr)]
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(1)]
+		string OnGetOperatorName();
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(2)]
+		double OnGetOperatorId();
+
+		[DispId(3)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		string OnGetRoleName();
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(4)]
+		double OnGetRoleId();
+
+		[DispId(5)]
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[return: MarshalAs(UnmanagedType.BStr)]
+		string OnGetWorkstationName();
+
+		[MethodImplAttribute(MethodImplOptions.InternalCall)]
+		[DispId(6)]
+		double OnGetWorkstationId();
+	}
+
+	/// <summary>
+	/// Id handlers return a plain double with no marshalling attribute, since a double crosses the
+	/// dispatch boundary unchanged; the name handlers need the BStr return attribute.
+	/// </summary>
+	[ComVisible(false)]
+	public delegate double _INautilusUserControlEvents_OnGetOperatorIdEventHandler();
+
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusUserControlEvents_OnGetOperatorNameEventHandler();
+
+	[ComVisible(false)]
+	public delegate double _INautilusUserControlEvents_OnGetRoleIdEventHandler();
+
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusUserControlEvents_OnGetRoleNameEventHandler();
+
+	[ComVisible(false)]
+	public delegate double _INautilusUserControlEvents_OnGetWorkstationIdEventHandler();
+
+	[ComVisible(false)]
+	[return: MarshalAs(UnmanagedType.BStr)]
+	public delegate string _INautilusUserControlEvents_OnGetWorkstationNameEventHandler();
+
+}

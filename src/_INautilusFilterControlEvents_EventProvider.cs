@@ -1,0 +1,236 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Collections;
+
+namespace GalneNix {
+/// <summary>
+/// ClassInterfaceType.None exposes only the implemented event interface to COM. FHidden keeps the
+/// type out of type-library browsers.
+/// </summary>
+[TypeLibType(((short)(TypeLibTypeFlags.FHidden))), ClassInterface(ClassInterfaceType.None)]
+public sealed class _INautilusFilterControlEvents_SinkHelper : _INautilusFilterControlEvents
+{
+    /// <summary>
+    /// The provider sets only the field for the event being subscribed, so each helper carries at
+    /// most one non-null delegate.
+    /// </summary>
+    public _INautilusFilterControlEvents_OnGetFilterWhereStatementEventHandler m_OnGetFilterWhereStatementDelegate = null;
+    /// <summary>
+    /// cookie is an argument from the control and is unrelated to m_dwCookie. With no handler set,
+    /// WhereClauseOut keeps the value the caller passed in.
+    /// </summary>
+    public void OnGetFilterWhereStatement(double cookie, ref string WhereClauseOut )
+    {
+        if (m_OnGetFilterWhereStatementDelegate != null)
+        {
+            // The handler takes the clause as out, so it must assign one. That value returns to
+            // the control through the ref parameter.
+            m_OnGetFilterWhereStatementDelegate(cookie, out WhereClauseOut);
+            return;
+        }
+    }
+
+    public _INautilusFilterControlEvents_OnPromptForFilterWhereStatementEventHandler m_OnPromptForFilterWhereStatementDelegate = null;
+    public void OnPromptForFilterWhereStatement(double cookie, bool OkCancelButton, ref string WhereClauseOut )
+    {
+        if (m_OnPromptForFilterWhereStatementDelegate != null)
+        {
+            // OkCancelButton is forwarded unchanged. The clause comes back the same way as in
+            // OnGetFilterWhereStatement.
+            m_OnPromptForFilterWhereStatementDelegate(cookie, OkCancelButton, out WhereClauseOut);
+            return;
+        }
+    }
+
+    /// <summary>
+    /// The connection cookie from Advise, kept so the provider can Unadvise exactly this sink.
+    /// </summary>
+    public int m_dwCookie = 0;
+
+    /// <summary>
+    /// Internal, so only the provider creates helpers.
+    /// </summary>
+    internal _INautilusFilterControlEvents_SinkHelper()
+    {
+    }
+}
+
+internal sealed partial class _INautilusFilterControlEvents_EventProvider : _INautilusFilterControlEvents_Event, IDisposable
+{
+    private IConnectionPointContainer m_ConnectionPointContainer;
+    private ArrayList m_aEventSinkHelpers;
+    private IConnectionPoint m_ConnectionPoint = null;
+    /// <summary>
+    /// Same lazy lookup as in the user-control provider. A failed lookup leaves m_ConnectionPoint
+    /// null, so the next add retries.
+    /// </summary>
+    void Init()
+    {
+        IConnectionPoint tmp = null;
+        // The GUID of the filter event interface. It must match what the control exposes.
+        Guid guid = new Guid(new Byte[] { 201,225,143,39,121,167,97,70,128,207,159,12,70,241,91,228 });
+        m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
+        m_ConnectionPoint = (IConnectionPoint)tmp;
+        m_aEventSinkHelpers = new ArrayList();
+        return;
+    }
+    /// <summary>
+    /// One helper and one Advise per handler, under a lock on this shared by both filter events.
+    /// </summary>
+    public void add_OnGetFilterWhereStatement(_INautilusFilterControlEvents_OnGetFilterWhereStatementEventHandler handler)
+    {
+        int cookie;
+            bool monitorTaken = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref monitorTaken);
+        _INautilusFilterControlEvents_SinkHelper eventSinkHelper;
+        if (m_ConnectionPoint == null)
+        {
+            Init();
+        }
+        eventSinkHelper = new _INautilusFilterControlEvents_SinkHelper();
+        cookie = 0;
+        m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
+        eventSinkHelper.m_dwCookie = cookie;
+        eventSinkHelper.m_OnGetFilterWhereStatementDelegate = handler;
+        m_aEventSinkHelpers.Add(eventSinkHelper);
+            }
+            finally {
+                if (monitorTaken) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+    }
+
+    /// <summary>
+    /// Removes the first equal delegate only. The connection point is released only when that
+    /// helper was the last in the list.
+    /// </summary>
+    public void remove_OnGetFilterWhereStatement(_INautilusFilterControlEvents_OnGetFilterWhereStatementEventHandler handler)
+    {
+        int index, count;
+            bool monitorTaken = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref monitorTaken);
+        _INautilusFilterControlEvents_SinkHelper eventSinkHelper;
+        if (m_aEventSinkHelpers == null)
+        {
+            return;
+        }
+        // Read before RemoveAt, so count > 1 means other helpers still depend on the connection
+        // point.
+        count = m_aEventSinkHelpers.Count;
+        for (index = 0; index < count; index ++)
+        {
+            eventSinkHelper = (_INautilusFilterControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+            if (eventSinkHelper.m_OnGetFilterWhereStatementDelegate == null)
+            {
+                continue;
+            }
+            if ((eventSinkHelper.m_OnGetFilterWhereStatementDelegate.Equals(handler)) == true)
+            {
+                m_aEventSinkHelpers.RemoveAt(index);
+                m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                if (count > 1)
+                {
+                    return;
+                }
+                // After this, both fields are null, and the next add runs Init again.
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+                break;
+            }
+        }
+            }
+            finally {
+                if (monitorTaken) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+    }
+
+    public void add_OnPromptForFilterWhereStatement(_INautilusFilterControlEvents_OnPromptForFilterWhereStatementEventHandler handler)
+    {
+        int cookie;
+            bool monitorTaken = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref monitorTaken);
+        _INautilusFilterControlEvents_SinkHelper eventSinkHelper;
+        if (m_ConnectionPoint == null)
+        {
+            Init();
+        }
+        eventSinkHelper = new _INautilusFilterControlEvents_SinkHelper();
+        cookie = 0;
+        m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
+        eventSinkHelper.m_dwCookie = cookie;
+        eventSinkHelper.m_OnPromptForFilterWhereStatementDelegate = handler;
+        m_aEventSinkHelpers.Add(eventSinkHelper);
+            }
+            finally {
+                if (monitorTaken) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+    }
+
+    public void remove_OnPromptForFilterWhereStatement(_INautilusFilterControlEvents_OnPromptForFilterWhereStatementEventHandler handler)
+    {
+        int index, count;
+            bool monitorTaken = false;
+            try {
+                System.Threading.Monitor.Enter(this, ref monitorTaken);
+        _INautilusFilterControlEvents_SinkHelper eventSinkHelper;
+        if (m_aEventSinkHelpers == null)
+        {
+            return;
+        }
+        count = m_aEventSinkHelpers.Count;
+        for (index = 0; index < count; index ++)
+        {
+            eventSinkHelper = (_INautilusFilterControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+            if (eventSinkHelper.m_OnPromptForFilterWhereStatementDelegate == null)
+            {
+                continue;
+            }
+            if ((eventSinkHelper.m_OnPromptForFilterWhereStatementDelegate.Equals(handler)) == true)
+            {
+                m_aEventSinkHelpers.RemoveAt(index);
+                m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                if (count > 1)
+                {
+                    return;
+                }
+                Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+                break;
+            }
+        }
+            }
+            finally {
+                if (monitorTaken) {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+    }
+
+    //
+    // The default constructor is hidden on purpose.
+    //
+    public _INautilusFilterControlEvents_EventProvider(
+        object connectionPointContainer)
+    {
+        // An object that is not a connection point container throws InvalidCastException here.
+        m_ConnectionPointContainer = (IConnectionPointContainer)connectionPointContainer;
+    }
+
+    public void Dispose()
+    {
+        Finalize();
+        GC.SuppressFinalize(this);
+    }
+}
+}

@@ -1,0 +1,213 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+using System.Threading;
+
+namespace GalneNix
+{
+
+    internal sealed partial class _INautilusRecordSetControlEvents_EventProvider : _INautilusRecordSetControlEvents_Event, IDisposable
+    {
+        /// <summary>
+        /// Looked up lazily: the connection point and the helper list are both null until the first
+        /// add and again after the last remove.
+        /// </summary>
+        private IConnectionPointContainer m_ConnectionPointContainer;
+        private ArrayList m_aEventSinkHelpers;
+        private IConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// Called from the add methods under the lock, only while no connection point is held.
+        /// </summary>
+        private void Init()
+        {
+            // Interface ID of the record-set event interface. FindConnectionPoint throws if the
+            // container does not expose it, and the fields are left as they were.
+            var guid = new Guid("64994642-c5dd-4b54-b304-0ef648429ca5");
+            IConnectionPoint cp = null;
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out cp);
+            m_ConnectionPoint = cp;
+            m_aEventSinkHelpers = new ArrayList();
+        }
+        /// <summary>
+        /// Each call advises a new helper that carries only the open-record-set delegate. Adding
+        /// the same delegate twice gives two subscriptions.
+        /// </summary>
+        public void add_OnOpenADORecordSet(_INautilusRecordSetControlEvents_OnOpenADORecordSetEventHandler eventSink)
+        {
+            _INautilusRecordSetControlEvents_SinkHelper eventSinkHelper;
+            int cookie;
+            var dwCookie = default(bool);
+            try
+            {
+                Monitor.Enter(this, ref dwCookie);
+                if (m_ConnectionPoint == null)
+                {
+                    Init();
+                }
+                eventSinkHelper = new _INautilusRecordSetControlEvents_SinkHelper();
+                cookie = 0;
+                // Advise runs before the delegate is stored. An event that arrives in between
+                // reaches a helper whose delegate is still null, and the helper's null check
+                // ignores it.
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
+                eventSinkHelper.m_dwCookie = cookie;
+                eventSinkHelper.m_OnOpenADORecordSetDelegate = eventSink;
+                m_aEventSinkHelpers.Add(eventSinkHelper);
+            }
+            finally
+            {
+                if (dwCookie)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+        /// <summary>
+        /// Removes the first helper, in list order, whose open-record-set delegate equals
+        /// eventSink. A null or unknown eventSink changes nothing.
+        /// </summary>
+        public void remove_OnOpenADORecordSet(_INautilusRecordSetControlEvents_OnOpenADORecordSetEventHandler eventSink)
+        {
+            _INautilusRecordSetControlEvents_SinkHelper eventSinkHelper;
+            var dwCookie4 = default(bool);
+            try
+            {
+                Monitor.Enter(this, ref dwCookie4);
+                if (m_aEventSinkHelpers != null)
+                {
+                    var count = m_aEventSinkHelpers.Count;
+                    var dwCookie = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            eventSinkHelper = (_INautilusRecordSetControlEvents_SinkHelper)m_aEventSinkHelpers[dwCookie];
+                            if (eventSinkHelper.m_OnOpenADORecordSetDelegate != null && (eventSinkHelper.m_OnOpenADORecordSetDelegate.Equals(eventSink) ? 1 : 0) != 0)
+                            {
+                                m_aEventSinkHelpers.RemoveAt(dwCookie);
+                                m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                                // Count was read before RemoveAt, so 1 here means the list is now
+                                // empty. The connection point is released so the next add calls
+                                // Init again.
+                                if (count <= 1)
+                                {
+                                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            dwCookie++;
+                        }
+                        while (dwCookie < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (dwCookie4)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+        /// <summary>
+        /// Same pattern for destroy-record-set: one advised helper per call, sharing the connection
+        /// point and list with open-record-set.
+        /// </summary>
+        public void add_OnDestroyRecordSet(_INautilusRecordSetControlEvents_OnDestroyRecordSetEventHandler eventSink)
+        {
+            _INautilusRecordSetControlEvents_SinkHelper eventSinkHelper;
+            int cookie;
+            var dwCookie = default(bool);
+            try
+            {
+                Monitor.Enter(this, ref dwCookie);
+                if (m_ConnectionPoint == null)
+                {
+                    Init();
+                }
+                eventSinkHelper = new _INautilusRecordSetControlEvents_SinkHelper();
+                cookie = 0;
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
+                eventSinkHelper.m_dwCookie = cookie;
+                eventSinkHelper.m_OnDestroyRecordSetDelegate = eventSink;
+                m_aEventSinkHelpers.Add(eventSinkHelper);
+            }
+            finally
+            {
+                if (dwCookie)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+        /// <summary>
+        /// Removes the first matching destroy-record-set helper. If it was the last helper, the
+        /// connection point shared with open-record-set is released.
+        /// </summary>
+        public void remove_OnDestroyRecordSet(_INautilusRecordSetControlEvents_OnDestroyRecordSetEventHandler eventSink)
+        {
+            _INautilusRecordSetControlEvents_SinkHelper eventSinkHelper;
+            var dwCookie4 = default(bool);
+            try
+            {
+                Monitor.Enter(this, ref dwCookie4);
+                if (m_aEventSinkHelpers != null)
+                {
+                    var count = m_aEventSinkHelpers.Count;
+                    var dwCookie = 0;
+                    if (0 < count)
+                    {
+                        do
+                        {
+                            eventSinkHelper = (_INautilusRecordSetControlEvents_SinkHelper)m_aEventSinkHelpers[dwCookie];
+                            if (eventSinkHelper.m_OnDestroyRecordSetDelegate != null && (eventSinkHelper.m_OnDestroyRecordSetDelegate.Equals(eventSink) ? 1 : 0) != 0)
+                            {
+                                m_aEventSinkHelpers.RemoveAt(dwCookie);
+                                m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
+                                if (count <= 1)
+                                {
+                                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                                    m_ConnectionPoint = null;
+                                    m_aEventSinkHelpers = null;
+                                }
+                                break;
+                            }
+                            dwCookie++;
+                        }
+                        while (dwCookie < count);
+                    }
+                }
+            }
+            finally
+            {
+                if (dwCookie4)
+                {
+                    Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The cast throws InvalidCastException unless the object implements
+        /// IConnectionPointContainer.
+        /// </summary>
+        public _INautilusRecordSetControlEvents_EventProvider(object connectionPointContainer)
+        {
+            m_ConnectionPointContainer = (IConnectionPointContainer)connectionPointContainer;
+        }
+        
+        /// <summary>
+        /// SuppressFinalize after the direct Finalize call stops the garbage collector from running
+        /// the finalizer again.
+        /// </summary>
+        public void Dispose()
+        {
+            Finalize();
+            GC.SuppressFinalize(this);
+        }
+    }
+}

@@ -617,6 +617,42 @@ namespace GalneNix
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        public void Finalize()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusSystemControlEvents_SinkHelper helper = (_INautilusSystemControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
     }
 
     internal sealed partial class _INautilusImageListControlEvents_EventProvider : _INautilusImageListControlEvents_Event, IDisposable
@@ -959,6 +995,42 @@ namespace GalneNix
         {
             this.Finalize();
             System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        public void Finalize()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusImageListControlEvents_SinkHelper helper = (_INautilusImageListControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
         }
     }
 

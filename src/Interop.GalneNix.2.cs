@@ -370,6 +370,50 @@ namespace GalneNix
             Finalize();
             System.GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// The _INautilusCallbackControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// </summary>
+        event _INautilusCallbackControlEvents_OnOpenExtensionWindowEventHandler _INautilusCallbackControlEvents_Event.OnOpenExtensionWindow { add { add_OnOpenExtensionWindow(value); } remove { remove_OnOpenExtensionWindow(value); } }
+        event _INautilusCallbackControlEvents_OnOpenPropertySheetEventHandler _INautilusCallbackControlEvents_Event.OnOpenPropertySheet { add { add_OnOpenPropertySheet(value); } remove { remove_OnOpenPropertySheet(value); } }
+        event _INautilusCallbackControlEvents_OnOpenExplorerWindowEventHandler _INautilusCallbackControlEvents_Event.OnOpenExplorerWindow { add { add_OnOpenExplorerWindow(value); } remove { remove_OnOpenExplorerWindow(value); } }
+        event _INautilusCallbackControlEvents_OnOpenPlateEditorWindowEventHandler _INautilusCallbackControlEvents_Event.OnOpenPlateEditorWindow { add { add_OnOpenPlateEditorWindow(value); } remove { remove_OnOpenPlateEditorWindow(value); } }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        public void Finalize()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusCallbackControlEvents_SinkHelper helper = (_INautilusCallbackControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
     }
 
     /// <summary>

@@ -190,6 +190,14 @@ namespace GalneNix
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CancelDelegation([In()] [MarshalAs(UnmanagedType.IDispatch)] object frontEnd);
+        
+        public virtual extern event _INautilusCallbackControlEvents_OnOpenExtensionWindowEventHandler OnOpenExtensionWindow;
+        
+        public virtual extern event _INautilusCallbackControlEvents_OnOpenPropertySheetEventHandler OnOpenPropertySheet;
+        
+        public virtual extern event _INautilusCallbackControlEvents_OnOpenExplorerWindowEventHandler OnOpenExplorerWindow;
+        
+        public virtual extern event _INautilusCallbackControlEvents_OnOpenPlateEditorWindowEventHandler OnOpenPlateEditorWindow;
     }
     
     [ComImport()]
@@ -236,6 +244,16 @@ namespace GalneNix
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CancelDelegation([In()] [MarshalAs(UnmanagedType.IDispatch)] object frontEnd);
+        
+        public virtual extern event _INautilusConfigControlEvents_OnGetBooleanItemEventHandler OnGetBooleanItem;
+        
+        public virtual extern event _INautilusConfigControlEvents_OnGetStringItemEventHandler OnGetStringItem;
+        
+        public virtual extern event _INautilusConfigControlEvents_OnGetDoubleItemEventHandler OnGetDoubleItem;
+        
+        public virtual extern event _INautilusConfigControlEvents_OnCheckItemExistsEventHandler OnCheckItemExists;
+        
+        public virtual extern event _INautilusConfigControlEvents_OnCheckSecurityEventHandler OnCheckSecurity;
     }
     
     [ComImport()]
@@ -340,6 +358,34 @@ namespace GalneNix
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CancelDelegation([In()] [MarshalAs(UnmanagedType.IDispatch)] object frontEnd);
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetUsernameEventHandler OnGetUsername;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetPasswordEventHandler OnGetPassword;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetServerNameEventHandler OnGetServerName;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetServerTypeEventHandler OnGetServerType;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetServerDetailsEventHandler OnGetServerDetails;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetServerExtraEventHandler OnGetServerExtra;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetServerIsProxyEventHandler OnGetServerIsProxy;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetSessionIdEventHandler OnGetSessionId;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetTableHasChangedEventHandler OnGetTableHasChanged;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetADOConnectionStringEventHandler OnGetADOConnectionString;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnAddTableEventHandler OnAddTable;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnCommitWorkEventHandler OnCommitWork;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnGetLimsUserPwdEventHandler OnGetLimsUserPwd;
+        
+        public virtual extern event _INautilusDBConnectionControlEvents_OnCheckUserPasswordEventHandler OnCheckUserPassword;
     }
     
     [ComImport()]
@@ -423,6 +469,24 @@ namespace GalneNix
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CancelDelegation([In()] [MarshalAs(UnmanagedType.IDispatch)] object frontEnd);
+        
+        public virtual extern event _INautilusExplorerControlEvents_OnGetDisplayColumnsEventHandler OnGetDisplayColumns;
+        
+        public virtual extern event _INautilusExplorerControlEvents_OnGetEntityColumnsEventHandler OnGetEntityColumns;
+        
+        public virtual extern event _INautilusExplorerControlEvents_OnGetFolderArgumentsEventHandler OnGetFolderArguments;
+        
+        public virtual extern event _INautilusExplorerControlEvents_OnPerformCommandByIdEventHandler OnPerformCommandById;
+        
+        public virtual extern event _INautilusExplorerControlEvents_OnPerformCommandByNameEventHandler OnPerformCommandByName;
+        
+        public virtual extern event _INautilusExplorerControlEvents_OnGetChildRecordsEventHandler OnGetChildRecords;
+        
+        public virtual extern event _INautilusExplorerControlEvents_OnDestroyRecordSetEventHandler OnDestroyRecordSet;
+        
+        public virtual extern event _INautilusExplorerControlEvents_OnGetFilteredRecordsEventHandler OnGetFilteredRecords;
+        
+        public virtual extern event _INautilusExplorerControlEvents_OnGetRecordsEventHandler OnGetRecords;
     }
     
     [ComImport()]
@@ -462,6 +526,10 @@ namespace GalneNix
         [DispId(2)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CancelDelegation([In()] [MarshalAs(UnmanagedType.IDispatch)] object frontEnd);
+        
+        public virtual extern event _INautilusFilterControlEvents_OnGetFilterWhereStatementEventHandler OnGetFilterWhereStatement;
+        
+        public virtual extern event _INautilusFilterControlEvents_OnPromptForFilterWhereStatementEventHandler OnPromptForFilterWhereStatement;
     }
     
     [ComImport()]

@@ -32,6 +32,14 @@ namespace GalneNix
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(2)]
         public virtual extern void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
+
+        public virtual extern event GalneNix._INautilusImageListControlEvents_OnGetLargeImageListHandleEventHandler OnGetLargeImageListHandle;
+
+        public virtual extern event GalneNix._INautilusImageListControlEvents_OnGetSmallImageListHandleEventHandler OnGetSmallImageListHandle;
+
+        public virtual extern event GalneNix._INautilusImageListControlEvents_OnAddIconEventHandler OnAddIcon;
+
+        public virtual extern event GalneNix._INautilusImageListControlEvents_OnGetSmallIconEventHandler OnGetSmallIcon;
     }
 
     /// <summary>
@@ -223,6 +231,10 @@ namespace GalneNix
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(2)]
         public virtual extern void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
+
+        public virtual extern event GalneNix._INautilusLicensingControlEvents_OnCheckOutEventHandler OnCheckOut;
+
+        public virtual extern event GalneNix._INautilusLicensingControlEvents_OnCheckInEventHandler OnCheckIn;
     }
     
     /// <summary>
@@ -302,6 +314,8 @@ namespace GalneNix
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(2)]
         public virtual extern void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
+
+        public virtual extern event GalneNix._INautilusMetricsControlEvents_OnGetMetricsEventHandler OnGetMetrics;
     }
     
     /// <summary>
@@ -460,6 +474,32 @@ namespace GalneNix
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(2)]
         public virtual extern void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnCreateTextNoteEventHandler OnCreateTextNote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnCreateWebNoteEventHandler OnCreateWebNote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnCreateRichTextNoteEventHandler OnCreateRichTextNote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnCreateOLENoteEventHandler OnCreateOLENote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnReadTextNoteEventHandler OnReadTextNote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnReadWebNoteEventHandler OnReadWebNote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnReadRichTextNoteEventHandler OnReadRichTextNote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnReadOLENoteEventHandler OnReadOLENote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnUpdateTextNoteEventHandler OnUpdateTextNote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnUpdateWebNoteEventHandler OnUpdateWebNote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnUpdateRichTextNoteEventHandler OnUpdateRichTextNote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnUpdateOLENoteEventHandler OnUpdateOLENote;
+
+        public virtual extern event GalneNix._INautilusNoteControlEvents_OnDeleteNoteEventHandler OnDeleteNote;
     }
 
     /// <summary>
@@ -545,6 +585,14 @@ namespace GalneNix
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(2)]
         public virtual extern void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
+
+        public virtual extern event GalneNix._INautilusPopupMenuControlEvents_OnPopupMenuEventHandler OnPopupMenu;
+
+        public virtual extern event GalneNix._INautilusPopupMenuControlEvents_OnPopupMenuAtPositionEventHandler OnPopupMenuAtPosition;
+
+        public virtual extern event GalneNix._INautilusPopupMenuControlEvents_OnPopupMenuSelectDefaultEventHandler OnPopupMenuSelectDefault;
+
+        public virtual extern event GalneNix._INautilusPopupMenuControlEvents_OnPopupMenuSelectByNameEventHandler OnPopupMenuSelectByName;
     }
     
     /// <summary>
@@ -641,6 +689,22 @@ namespace GalneNix
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(2)]
         public virtual extern void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
+
+        public virtual extern event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLEventHandler OnProcessXML;
+
+        public virtual extern event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLFileEventHandler OnProcessXMLFile;
+
+        public virtual extern event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLWithResponseEventHandler OnProcessXMLWithResponse;
+
+        public virtual extern event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLFileWithResponseEventHandler OnProcessXMLFileWithResponse;
+
+        public virtual extern event GalneNix._INautilusProcessXMLControlEvents_OnSetImportOptionEventHandler OnSetImportOption;
+
+        public virtual extern event GalneNix._INautilusProcessXMLControlEvents_OnResetImportOptionsEventHandler OnResetImportOptions;
+
+        public virtual extern event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLCacheResponseEventHandler OnProcessXMLCacheResponse;
+
+        public virtual extern event GalneNix._INautilusProcessXMLControlEvents_OnGetXMLResponseEventHandler OnGetXMLResponse;
     }
     
     /// <summary>
@@ -850,344 +914,264 @@ namespace GalneNix
         [global::System.Runtime.InteropServices.DispId(2)]
         void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
     }
-    
-    /// <summary>
-    /// Interface id for notes. The same Guid appears on the NautilusNote interface and the
-    /// NautilusNoteClass class above, so changing any one of the three changes what the others
-    /// refer to.
-    /// </summary>
-    [global::System.Runtime.InteropServices.Guid("412E3A33-E686-4672-913B-588AA7309FE9")]
-    [global::System.Runtime.InteropServices.ComImport()]
-    public interface INautilusNote
-    {
-        /// <summary>
-        /// Out on sErrors means nothing is marshalled in for it.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(1)]
-        double CreateTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double recordId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string subject, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string text, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 2; same outputs as CreateTextNote.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(2)]
-        double CreateWebNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double recordId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string subject, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string webPage, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 3; details is passed as a VARIANT.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(3)]
-        double CreateRichTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double recordId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string subject, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object details, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 4; takes both the attachment file name and the attachment.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(4)]
-        double CreateOLENote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double recordId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string subject, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string attachmentFilename, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object attachment, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 5; read by note entry id.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(5)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        string ReadTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 6.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(6)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        string ReadWebNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 7; the return value is a VARIANT.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(7)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-        object ReadRichTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 8; the return value is a VARIANT.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(8)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
-        object ReadOLENote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 9; the bool result comes with sErrors.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(9)]
-        bool UpdateTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string text, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 10.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(10)]
-        bool UpdateWebNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string webPage, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 11.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(11)]
-        bool UpdateRichTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object details, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 12.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(12)]
-        bool UpdateOLENote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string attachmentFilename, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object attachment, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-
-        /// <summary>
-        /// Dispatch 13.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(13)]
-        bool DeleteNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.Out(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] out string sErrors);
-    }
-    
-    /// <summary>
-    /// Interface id for the notes control. It is the same Guid as the NautilusNoteControlClass
-    /// class id, so the two must change together.
-    /// </summary>
-    [global::System.Runtime.InteropServices.Guid("A8649539-4C92-4B7E-B792-90BD506A3C56")]
-    [global::System.Runtime.InteropServices.ComImport()]
-    public interface INautilusNoteControl
-    {
-        /// <summary>
-        /// Dispatch 1.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(1)]
-        void SetupDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
-
-        /// <summary>
-        /// Dispatch 2.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(2)]
-        void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
-    }
-    
-    /// <summary>
-    /// Interface id for popup menus. The NautilusPopupMenu interface carries the same Guid.
-    /// </summary>
-    [global::System.Runtime.InteropServices.Guid("64184447-76A9-40E6-BD86-605000FF296D")]
-    [global::System.Runtime.InteropServices.ComImport()]
-    public interface INautilusPopupMenu
-    {
-        /// <summary>
-        /// Dispatch 1.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(1)]
-        void PopupMenu([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string recordIds);
-
-        /// <summary>
-        /// Dispatch 2; coordinates are in screen space.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(2)]
-        void PopupMenuAtPosition([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string recordIds, [global::System.Runtime.InteropServices.In()] int screenX, [global::System.Runtime.InteropServices.In()] int screenY);
-
-        /// <summary>
-        /// Dispatch 3.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(3)]
-        void PopupMenuSelectDefault([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string recordIds);
-
-        /// <summary>
-        /// Dispatch 4.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(4)]
-        void PopupMenuSelectByName([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string recordIds, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string itemName);
-    }
-    
-    /// <summary>
-    /// Interface id for the popup menu control. It is the same Guid as the
-    /// NautilusPopupMenuControlClass class id.
-    /// </summary>
-    [global::System.Runtime.InteropServices.Guid("37746BB6-7D18-4FBB-B040-D442498387AF")]
-    [global::System.Runtime.InteropServices.ComImport()]
-    public interface INautilusPopupMenuControl
-    {
-        /// <summary>
-        /// Dispatch 1.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(1)]
-        void SetupDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
-
-        /// <summary>
-        /// Dispatch 2.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(2)]
-        void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
-    }
-    
-    /// <summary>
-    /// Interface id for XML import. It is the same Guid as the NautilusProcessXMLControlClass class
-    /// id.
-    /// </summary>
-    [global::System.Runtime.InteropServices.Guid("4C249974-C4DF-11D3-B3C5-00600857E60B")]
-    [global::System.Runtime.InteropServices.ComImport()]
-    public interface INautilusProcessXML
-    {
-        /// <summary>
-        /// Dispatch 1; the document is passed as an IDispatch object.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(1)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        string ProcessXML([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object xmlDoc);
-
-        /// <summary>
-        /// Dispatch 2.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(2)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        string ProcessXMLFile([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string filename);
-
-        /// <summary>
-        /// Dispatch 3.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(3)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        string ProcessXMLWithResponse([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object xmlDoc, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object xmlResponse);
-
-        /// <summary>
-        /// Dispatch 4.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(4)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)]
-        string ProcessXMLFileWithResponse([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string filename, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object xmlResponse);
-
-        /// <summary>
-        /// Dispatch 5; the option stays set until reset.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(5)]
-        void SetImportOption([global::System.Runtime.InteropServices.In()] GalneNix.ProcessXMLOption importOption, [global::System.Runtime.InteropServices.In()] GalneNix.ProcessXMLSetting importSetting);
-
-        /// <summary>
-        /// Dispatch 6.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(6)]
-        void ResetImportOptions();
-    }
-    
-    /// <summary>
-    /// Interface id for the XML control. The NautilusProcessXMLControl interface carries the same
-    /// Guid.
-    /// </summary>
-    [global::System.Runtime.InteropServices.Guid("4C249975-C4DF-11D3-B3C5-00600857E60B")]
-    [global::System.Runtime.InteropServices.ComImport()]
-    public interface INautilusProcessXMLControl
-    {
-        /// <summary>
-        /// Dispatch 1.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(1)]
-        void SetupDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
-
-        /// <summary>
-        /// Dispatch 2.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(2)]
-        void CancelDelegation([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)] object frontEnd);
-    }
-
-    /// <summary>
-    /// Interface id for record sets.
-    /// </summary>
-    [global::System.Runtime.InteropServices.Guid("6F386158-1FDE-4E87-83D0-4C2AEBAC826B")]
-    [global::System.Runtime.InteropServices.ComImport()]
-    public interface INautilusRecordSet
-    {
-        /// <summary>
-        /// Returns an IDispatch record set.
-        /// </summary>
-        [global::System.Runtime.InteropServices.DispId(1)]
-        [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.IDispatch)]
-        object OpenRecordSet([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string recordSetSQL);
-    }
 }
 namespace GalneNix
 {
     /// <summary>
-    /// Outgoing event interface. TypeLibType 16 is the FHidden flag of TypeLibTypeFlags. It
-    /// declares no members, so no events can be handled through it from .NET.
+    /// Outgoing event interface. TypeLibType 16 is the FHidden flag of TypeLibTypeFlags. Its Guid is
+    /// the interface id that the event provider looks up, and the host calls its members by DispId.
     /// </summary>
+    [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
-    [global::System.Runtime.InteropServices.Guid("7F57A8A2-48CE-4764-B116-CDBEB4A1E0E2")]
+    [global::System.Runtime.InteropServices.Guid("8726DECB-DE78-4271-9AF7-A8399E7856D1")]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusImageListControlEvents
     {
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(1)]
+        void OnGetLargeImageListHandle(ref int arg1);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(2)]
+        void OnGetSmallImageListHandle(ref int arg1);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(3)]
+        void OnAddIcon([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string arg1, ref int arg2);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(4)]
+        void OnGetSmallIcon([global::System.Runtime.InteropServices.In()] int arg1, ref int arg2);
     }
     
     /// <summary>
-    /// Event interface for the licensing control. It declares no members.
+    /// Event interface for the licensing control.
     /// </summary>
+    [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
-    [global::System.Runtime.InteropServices.Guid("15480656-6934-4673-9A01-24C258EF4818")]
+    [global::System.Runtime.InteropServices.Guid("52851F2D-BFF3-4F46-A9E2-17E639BD47AA")]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusLicensingControlEvents
     {
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(1)]
+        void OnCheckOut([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string arg1, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string arg2, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string arg3, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string arg4);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(2)]
+        void OnCheckIn([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string arg1);
     }
 
     /// <summary>
-    /// Event interface for the metrics control. Its Guid is the same as
-    /// NautilusMetricsControlClass's class id.
+    /// Event interface for the metrics control.
     /// </summary>
+    [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
-    [global::System.Runtime.InteropServices.Guid("4FC78ED6-C764-11D3-B3C5-00600857E60B")]
+    [global::System.Runtime.InteropServices.Guid("4FC78ED7-C764-11D3-B3C5-00600857E60B")]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusMetricsControlEvents
     {
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(1)]
+        int OnGetMetrics([global::System.Runtime.InteropServices.In()] GalneNix.NautilusMetricsItem item);
     }
     
     /// <summary>
-    /// Event interface for the notes control. It declares no members.
+    /// Event interface for the notes control.
     /// </summary>
+    [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
-    [global::System.Runtime.InteropServices.Guid("A8649540-4C92-4B7E-B792-90BD506A3C56")]
+    [global::System.Runtime.InteropServices.Guid("13081F46-ADBE-48A8-A1CF-F3AB8FB40490")]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusNoteControlEvents
     {
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(1)]
+        void OnCreateTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string d, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string e, ref double f);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(2)]
+        void OnCreateWebNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string d, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string e, ref double f);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(3)]
+        void OnCreateRichTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In()] object d, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string e, ref double f);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(4)]
+        void OnCreateOLENote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string d, [global::System.Runtime.InteropServices.In()] object e, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string f, ref double g);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(5)]
+        void OnReadTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(6)]
+        void OnReadWebNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(7)]
+        void OnReadRichTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, ref object d);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(8)]
+        void OnReadOLENote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, ref object d);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(9)]
+        void OnUpdateTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d, ref bool e);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(10)]
+        void OnUpdateWebNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d, ref bool e);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(11)]
+        void OnUpdateRichTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In()] object c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d, ref bool e);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(12)]
+        void OnUpdateOLENote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In()] object d, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string e, ref bool f);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(13)]
+        void OnDeleteNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, ref bool d);
     }
     
     /// <summary>
-    /// Event interface for the popup menu control. It declares no members.
+    /// Event interface for the popup menu control.
     /// </summary>
+    [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
-    [global::System.Runtime.InteropServices.Guid("37746BB8-7D18-4FBB-B040-D442498387AF")]
+    [global::System.Runtime.InteropServices.Guid("3A01975E-F049-4C16-A5C4-80B42EB31645")]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusPopupMenuControlEvents
     {
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(1)]
+        void OnPopupMenu([global::System.Runtime.InteropServices.In()] double cookie, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Tag);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(2)]
+        void OnPopupMenuAtPosition([global::System.Runtime.InteropServices.In()] double cookie, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Tag, [global::System.Runtime.InteropServices.In()] int x, [global::System.Runtime.InteropServices.In()] int y);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(3)]
+        void OnPopupMenuSelectDefault([global::System.Runtime.InteropServices.In()] double cookie, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Tag);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(4)]
+        void OnPopupMenuSelectByName([global::System.Runtime.InteropServices.In()] double cookie, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Tag, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Name);
     }
     
     /// <summary>
-    /// Event interface for the XML control. It declares no members.
+    /// Event interface for the XML control.
     /// </summary>
+    [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
-    [global::System.Runtime.InteropServices.Guid("4C249976-C4DF-11D3-B3C5-00600857E60B")]
+    [global::System.Runtime.InteropServices.Guid("4C249975-C4DF-11D3-B3C5-00600857E60B")]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusProcessXMLControlEvents
     {
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(1)]
+        void OnProcessXML([global::System.Runtime.InteropServices.In()] object xmlElement, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string strResponseXML);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(2)]
+        void OnProcessXMLFile([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string strXMLPath, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string strResponseXML);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(3)]
+        void OnProcessXMLWithResponse([global::System.Runtime.InteropServices.In()] object xmlElement, [global::System.Runtime.InteropServices.In()] object xmlHandle, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string strResponseXML);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(4)]
+        void OnProcessXMLFileWithResponse([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string strXMLPath, [global::System.Runtime.InteropServices.In()] object xmlHandle, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string strResponseXML);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(5)]
+        void OnSetImportOption([global::System.Runtime.InteropServices.In()] GalneNix.ProcessXMLOption eOption, [global::System.Runtime.InteropServices.In()] GalneNix.ProcessXMLSetting eSetting);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(6)]
+        void OnResetImportOptions();
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(7)]
+        void OnProcessXMLCacheResponse([global::System.Runtime.InteropServices.In()] object strID, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string strResponseXML);
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [global::System.Runtime.InteropServices.DispId(8)]
+        void OnGetXMLResponse([global::System.Runtime.InteropServices.In()] object xmlElement);
     }
 }
 namespace GalneNix
 {
     /// <summary>
-    /// Managed event-side interfaces that the control classes implement. They declare no events, so
-    /// there is nothing to subscribe to.
+    /// Managed event-side interfaces that the control classes implement. ComEventInterface names the
+    /// source interface and the provider that is created over the control when a handler is added.
     /// </summary>
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(GalneNix._INautilusImageListControlEvents), typeof(GalneNix._INautilusImageListControlEvents_EventProvider))]
     public interface _INautilusImageListControlEvents_Event
     {
+        event GalneNix._INautilusImageListControlEvents_OnGetLargeImageListHandleEventHandler OnGetLargeImageListHandle;
+        event GalneNix._INautilusImageListControlEvents_OnGetSmallImageListHandleEventHandler OnGetSmallImageListHandle;
+        event GalneNix._INautilusImageListControlEvents_OnAddIconEventHandler OnAddIcon;
+        event GalneNix._INautilusImageListControlEvents_OnGetSmallIconEventHandler OnGetSmallIcon;
     }
     
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(GalneNix._INautilusLicensingControlEvents), typeof(GalneNix._INautilusLicensingControlEvents_EventProvider))]
     public interface _INautilusLicensingControlEvents_Event
     {
+        event GalneNix._INautilusLicensingControlEvents_OnCheckOutEventHandler OnCheckOut;
+        event GalneNix._INautilusLicensingControlEvents_OnCheckInEventHandler OnCheckIn;
     }
     
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(GalneNix._INautilusMetricsControlEvents), typeof(GalneNix._INautilusMetricsControlEvents_EventProvider))]
     public interface _INautilusMetricsControlEvents_Event
     {
+        event GalneNix._INautilusMetricsControlEvents_OnGetMetricsEventHandler OnGetMetrics;
     }
     
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(GalneNix._INautilusNoteControlEvents), typeof(GalneNix._INautilusNoteControlEvents_EventProvider))]
     public interface _INautilusNoteControlEvents_Event
     {
+        event GalneNix._INautilusNoteControlEvents_OnCreateTextNoteEventHandler OnCreateTextNote;
+        event GalneNix._INautilusNoteControlEvents_OnCreateWebNoteEventHandler OnCreateWebNote;
+        event GalneNix._INautilusNoteControlEvents_OnCreateRichTextNoteEventHandler OnCreateRichTextNote;
+        event GalneNix._INautilusNoteControlEvents_OnCreateOLENoteEventHandler OnCreateOLENote;
+        event GalneNix._INautilusNoteControlEvents_OnReadTextNoteEventHandler OnReadTextNote;
+        event GalneNix._INautilusNoteControlEvents_OnReadWebNoteEventHandler OnReadWebNote;
+        event GalneNix._INautilusNoteControlEvents_OnReadRichTextNoteEventHandler OnReadRichTextNote;
+        event GalneNix._INautilusNoteControlEvents_OnReadOLENoteEventHandler OnReadOLENote;
+        event GalneNix._INautilusNoteControlEvents_OnUpdateTextNoteEventHandler OnUpdateTextNote;
+        event GalneNix._INautilusNoteControlEvents_OnUpdateWebNoteEventHandler OnUpdateWebNote;
+        event GalneNix._INautilusNoteControlEvents_OnUpdateRichTextNoteEventHandler OnUpdateRichTextNote;
+        event GalneNix._INautilusNoteControlEvents_OnUpdateOLENoteEventHandler OnUpdateOLENote;
+        event GalneNix._INautilusNoteControlEvents_OnDeleteNoteEventHandler OnDeleteNote;
     }
     
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(GalneNix._INautilusPopupMenuControlEvents), typeof(GalneNix._INautilusPopupMenuControlEvents_EventProvider))]
     public interface _INautilusPopupMenuControlEvents_Event
     {
+        event GalneNix._INautilusPopupMenuControlEvents_OnPopupMenuEventHandler OnPopupMenu;
+        event GalneNix._INautilusPopupMenuControlEvents_OnPopupMenuAtPositionEventHandler OnPopupMenuAtPosition;
+        event GalneNix._INautilusPopupMenuControlEvents_OnPopupMenuSelectDefaultEventHandler OnPopupMenuSelectDefault;
+        event GalneNix._INautilusPopupMenuControlEvents_OnPopupMenuSelectByNameEventHandler OnPopupMenuSelectByName;
     }
     
+    [global::System.Runtime.InteropServices.ComEventInterface(typeof(GalneNix._INautilusProcessXMLControlEvents), typeof(GalneNix._INautilusProcessXMLControlEvents_EventProvider))]
     public interface _INautilusProcessXMLControlEvents_Event
     {
+        event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLEventHandler OnProcessXML;
+        event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLFileEventHandler OnProcessXMLFile;
+        event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLWithResponseEventHandler OnProcessXMLWithResponse;
+        event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLFileWithResponseEventHandler OnProcessXMLFileWithResponse;
+        event GalneNix._INautilusProcessXMLControlEvents_OnSetImportOptionEventHandler OnSetImportOption;
+        event GalneNix._INautilusProcessXMLControlEvents_OnResetImportOptionsEventHandler OnResetImportOptions;
+        event GalneNix._INautilusProcessXMLControlEvents_OnProcessXMLCacheResponseEventHandler OnProcessXMLCacheResponse;
+        event GalneNix._INautilusProcessXMLControlEvents_OnGetXMLResponseEventHandler OnGetXMLResponse;
     }
 }
 

@@ -22,14 +22,14 @@ namespace GalneNix{
 		/// </summary>
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(1)]
-		void OnEntityIdFromName([In, MarshalAs(UnmanagedType.BStr)] string entityName, out double 
+		void OnEntityIdFromName([In, MarshalAs(UnmanagedType.BStr)] string entityName, ref double 
 				EntityID);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(2)]
 		void OnEntityNameFromId([In]double EntityID, [MarshalAs(UnmanagedType.BStr)] 
-				out string entityName);
+				ref string entityName);
 
 
 		/// <summary>
@@ -38,40 +38,40 @@ namespace GalneNix{
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(3)]
 		void OnEntityIconNames([In]double EntityID, [MarshalAs(UnmanagedType.BStr)] 
-				out string selectedIcon, [MarshalAs(UnmanagedType.BStr)] out string 
+				ref string selectedIcon, [MarshalAs(UnmanagedType.BStr)] ref string 
 				unselectedIcon);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(4)]
-		void OnGetEntityTableId([In]double EntityID, out double tableId);
+		void OnGetEntityTableId([In]double EntityID, ref double tableId);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(5)]
-		void OnGetEntityKeyFieldId([In]double EntityID, out double fieldId);
+		void OnGetEntityKeyFieldId([In]double EntityID, ref double fieldId);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(6)]
-		void OnGetEntityNameFieldId([In]double EntityID, out double fieldId);
+		void OnGetEntityNameFieldId([In]double EntityID, ref double fieldId);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(7)]
-		void OnGetEntityFilterId([In]double EntityID, out double filterId);
+		void OnGetEntityFilterId([In]double EntityID, ref double filterId);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(8)]
 		void OnGetTableDatabaseName([In]double tableId, [MarshalAs(UnmanagedType.BStr)] 
-				out string tableName);
+				ref string tableName);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(9)]
 		void OnGetFieldDatabaseName([In]double fieldId, [MarshalAs(UnmanagedType.BStr)] 
-				out string fieldName);
+				ref string fieldName);
 
 
 		/// <summary>
@@ -80,44 +80,44 @@ namespace GalneNix{
 		/// </summary>
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(10)]
-		void OnGetTableExtraTableId([In]double tableId, out double extraTableId);
+		void OnGetTableExtraTableId([In]double tableId, ref double extraTableId);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(11)]
-		void OnGetTableKeyFieldId([In]double tableId, out double fieldId);
+		void OnGetTableKeyFieldId([In]double tableId, ref double fieldId);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(12)]
-		void OnGetFieldTableId([In]double fieldId, out double tableId);
+		void OnGetFieldTableId([In]double fieldId, ref double tableId);
 
 
 		/// <summary>
 		/// The table and field are given by database name, not by id, and the answer comes back
-		/// through the out bool rather than as a return value.
+		/// through the by-ref bool rather than as a return value.
 		/// </summary>
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(13)]
 		void OnCheckFieldInTable([In, MarshalAs(UnmanagedType.BStr)] string tableName, 
-				[In, MarshalAs(UnmanagedType.BStr)] string fieldName, out bool fieldExists);
+				[In, MarshalAs(UnmanagedType.BStr)] string fieldName, ref bool fieldExists);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(14)]
 		void OnGetTableIdFromDatabaseName([In, MarshalAs(UnmanagedType.BStr)] string 
-				tableName, out double tableId);
+				tableName, ref double tableId);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(15)]
-		void OnGetTableAllowVersioning([In]double tableId, out bool allowVersioning);
+		void OnGetTableAllowVersioning([In]double tableId, ref bool allowVersioning);
 
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(16)]
 		void OnGetEntitySecurityItemPrefix([In]double EntityID, [MarshalAs(
-				UnmanagedType.BStr)] out string securityItemPrefix);
+				UnmanagedType.BStr)] ref string securityItemPrefix);
 
 	}
 

@@ -183,6 +183,47 @@ namespace GalneNix
             typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// The _INautilusMetricsControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// </summary>
+        event _INautilusMetricsControlEvents_OnGetMetricsEventHandler _INautilusMetricsControlEvents_Event.OnGetMetrics { add { add_OnGetMetrics(value); } remove { remove_OnGetMetrics(value); } }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        ~_INautilusMetricsControlEvents_EventProvider()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusMetricsControlEvents_SinkHelper helper = (_INautilusMetricsControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
     }
 
     /// <summary>
@@ -680,6 +721,51 @@ namespace GalneNix
         {
             typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// The _INautilusConfigControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// </summary>
+        event _INautilusConfigControlEvents_OnGetBooleanItemEventHandler _INautilusConfigControlEvents_Event.OnGetBooleanItem { add { add_OnGetBooleanItem(value); } remove { remove_OnGetBooleanItem(value); } }
+        event _INautilusConfigControlEvents_OnGetStringItemEventHandler _INautilusConfigControlEvents_Event.OnGetStringItem { add { add_OnGetStringItem(value); } remove { remove_OnGetStringItem(value); } }
+        event _INautilusConfigControlEvents_OnGetDoubleItemEventHandler _INautilusConfigControlEvents_Event.OnGetDoubleItem { add { add_OnGetDoubleItem(value); } remove { remove_OnGetDoubleItem(value); } }
+        event _INautilusConfigControlEvents_OnCheckItemExistsEventHandler _INautilusConfigControlEvents_Event.OnCheckItemExists { add { add_OnCheckItemExists(value); } remove { remove_OnCheckItemExists(value); } }
+        event _INautilusConfigControlEvents_OnCheckSecurityEventHandler _INautilusConfigControlEvents_Event.OnCheckSecurity { add { add_OnCheckSecurity(value); } remove { remove_OnCheckSecurity(value); } }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        ~_INautilusConfigControlEvents_EventProvider()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusConfigControlEvents_SinkHelper helper = (_INautilusConfigControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
         }
     }
 

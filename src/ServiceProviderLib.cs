@@ -241,6 +241,48 @@ namespace GalneNix {
             this.Finalize();
             System.GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// The _INautilusLicensingControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// </summary>
+        event _INautilusLicensingControlEvents_OnCheckOutEventHandler _INautilusLicensingControlEvents_Event.OnCheckOut { add { add_OnCheckOut(value); } remove { remove_OnCheckOut(value); } }
+        event _INautilusLicensingControlEvents_OnCheckInEventHandler _INautilusLicensingControlEvents_Event.OnCheckIn { add { add_OnCheckIn(value); } remove { remove_OnCheckIn(value); } }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        public void Finalize()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusLicensingControlEvents_SinkHelper helper = (_INautilusLicensingControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
     }
     /// <summary>
     /// COM receiver for the process-XML events. ClassInterface None exposes only the implemented
@@ -1033,6 +1075,54 @@ namespace GalneNix {
         {
             this.Finalize();
             System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// The _INautilusProcessXMLControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// </summary>
+        event _INautilusProcessXMLControlEvents_OnProcessXMLEventHandler _INautilusProcessXMLControlEvents_Event.OnProcessXML { add { add_OnProcessXML(value); } remove { remove_OnProcessXML(value); } }
+        event _INautilusProcessXMLControlEvents_OnProcessXMLFileEventHandler _INautilusProcessXMLControlEvents_Event.OnProcessXMLFile { add { add_OnProcessXMLFile(value); } remove { remove_OnProcessXMLFile(value); } }
+        event _INautilusProcessXMLControlEvents_OnProcessXMLWithResponseEventHandler _INautilusProcessXMLControlEvents_Event.OnProcessXMLWithResponse { add { add_OnProcessXMLWithResponse(value); } remove { remove_OnProcessXMLWithResponse(value); } }
+        event _INautilusProcessXMLControlEvents_OnProcessXMLFileWithResponseEventHandler _INautilusProcessXMLControlEvents_Event.OnProcessXMLFileWithResponse { add { add_OnProcessXMLFileWithResponse(value); } remove { remove_OnProcessXMLFileWithResponse(value); } }
+        event _INautilusProcessXMLControlEvents_OnSetImportOptionEventHandler _INautilusProcessXMLControlEvents_Event.OnSetImportOption { add { add_OnSetImportOption(value); } remove { remove_OnSetImportOption(value); } }
+        event _INautilusProcessXMLControlEvents_OnResetImportOptionsEventHandler _INautilusProcessXMLControlEvents_Event.OnResetImportOptions { add { add_OnResetImportOptions(value); } remove { remove_OnResetImportOptions(value); } }
+        event _INautilusProcessXMLControlEvents_OnProcessXMLCacheResponseEventHandler _INautilusProcessXMLControlEvents_Event.OnProcessXMLCacheResponse { add { add_OnProcessXMLCacheResponse(value); } remove { remove_OnProcessXMLCacheResponse(value); } }
+        event _INautilusProcessXMLControlEvents_OnGetXMLResponseEventHandler _INautilusProcessXMLControlEvents_Event.OnGetXMLResponse { add { add_OnGetXMLResponse(value); } remove { remove_OnGetXMLResponse(value); } }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        public void Finalize()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusProcessXMLControlEvents_SinkHelper helper = (_INautilusProcessXMLControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
         }
     }
     /// <summary>

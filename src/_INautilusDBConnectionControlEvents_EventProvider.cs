@@ -1114,5 +1114,59 @@ namespace GalneNix
 			Finalize();
 			GC.SuppressFinalize(this);
 		}
+
+		/// <summary>
+		/// The _INautilusDBConnectionControlEvents_Event events, each forwarding to its add_ and remove_ method.
+		/// </summary>
+		event _INautilusDBConnectionControlEvents_OnGetUsernameEventHandler _INautilusDBConnectionControlEvents_Event.OnGetUsername { add { add_OnGetUsername(value); } remove { remove_OnGetUsername(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetPasswordEventHandler _INautilusDBConnectionControlEvents_Event.OnGetPassword { add { add_OnGetPassword(value); } remove { remove_OnGetPassword(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetServerNameEventHandler _INautilusDBConnectionControlEvents_Event.OnGetServerName { add { add_OnGetServerName(value); } remove { remove_OnGetServerName(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetServerTypeEventHandler _INautilusDBConnectionControlEvents_Event.OnGetServerType { add { add_OnGetServerType(value); } remove { remove_OnGetServerType(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetServerDetailsEventHandler _INautilusDBConnectionControlEvents_Event.OnGetServerDetails { add { add_OnGetServerDetails(value); } remove { remove_OnGetServerDetails(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetServerExtraEventHandler _INautilusDBConnectionControlEvents_Event.OnGetServerExtra { add { add_OnGetServerExtra(value); } remove { remove_OnGetServerExtra(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetServerIsProxyEventHandler _INautilusDBConnectionControlEvents_Event.OnGetServerIsProxy { add { add_OnGetServerIsProxy(value); } remove { remove_OnGetServerIsProxy(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetSessionIdEventHandler _INautilusDBConnectionControlEvents_Event.OnGetSessionId { add { add_OnGetSessionId(value); } remove { remove_OnGetSessionId(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetTableHasChangedEventHandler _INautilusDBConnectionControlEvents_Event.OnGetTableHasChanged { add { add_OnGetTableHasChanged(value); } remove { remove_OnGetTableHasChanged(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetADOConnectionStringEventHandler _INautilusDBConnectionControlEvents_Event.OnGetADOConnectionString { add { add_OnGetADOConnectionString(value); } remove { remove_OnGetADOConnectionString(value); } }
+		event _INautilusDBConnectionControlEvents_OnAddTableEventHandler _INautilusDBConnectionControlEvents_Event.OnAddTable { add { add_OnAddTable(value); } remove { remove_OnAddTable(value); } }
+		event _INautilusDBConnectionControlEvents_OnCommitWorkEventHandler _INautilusDBConnectionControlEvents_Event.OnCommitWork { add { add_OnCommitWork(value); } remove { remove_OnCommitWork(value); } }
+		event _INautilusDBConnectionControlEvents_OnGetLimsUserPwdEventHandler _INautilusDBConnectionControlEvents_Event.OnGetLimsUserPwd { add { add_OnGetLimsUserPwd(value); } remove { remove_OnGetLimsUserPwd(value); } }
+		event _INautilusDBConnectionControlEvents_OnCheckUserPasswordEventHandler _INautilusDBConnectionControlEvents_Event.OnCheckUserPassword { add { add_OnCheckUserPassword(value); } remove { remove_OnCheckUserPassword(value); } }
+
+		/// <summary>
+		/// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+		/// helper is unadvised and the connection point released, leaving both fields null as the last
+		/// remove does. A failure during the cleanup is not passed on.
+		/// </summary>
+		public void Finalize()
+		{
+			bool lockTaken = false;
+			try
+			{
+				System.Threading.Monitor.Enter(this, ref lockTaken);
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_INautilusDBConnectionControlEvents_SinkHelper helper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				if (lockTaken)
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+		}
 	}
 }

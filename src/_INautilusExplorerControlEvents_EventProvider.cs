@@ -789,5 +789,54 @@ namespace GalneNix
             Finalize();
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// The _INautilusExplorerControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// </summary>
+        event _INautilusExplorerControlEvents_OnGetDisplayColumnsEventHandler _INautilusExplorerControlEvents_Event.OnGetDisplayColumns { add { add_OnGetDisplayColumns(value); } remove { remove_OnGetDisplayColumns(value); } }
+        event _INautilusExplorerControlEvents_OnGetEntityColumnsEventHandler _INautilusExplorerControlEvents_Event.OnGetEntityColumns { add { add_OnGetEntityColumns(value); } remove { remove_OnGetEntityColumns(value); } }
+        event _INautilusExplorerControlEvents_OnGetFolderArgumentsEventHandler _INautilusExplorerControlEvents_Event.OnGetFolderArguments { add { add_OnGetFolderArguments(value); } remove { remove_OnGetFolderArguments(value); } }
+        event _INautilusExplorerControlEvents_OnPerformCommandByIdEventHandler _INautilusExplorerControlEvents_Event.OnPerformCommandById { add { add_OnPerformCommandById(value); } remove { remove_OnPerformCommandById(value); } }
+        event _INautilusExplorerControlEvents_OnPerformCommandByNameEventHandler _INautilusExplorerControlEvents_Event.OnPerformCommandByName { add { add_OnPerformCommandByName(value); } remove { remove_OnPerformCommandByName(value); } }
+        event _INautilusExplorerControlEvents_OnGetChildRecordsEventHandler _INautilusExplorerControlEvents_Event.OnGetChildRecords { add { add_OnGetChildRecords(value); } remove { remove_OnGetChildRecords(value); } }
+        event _INautilusExplorerControlEvents_OnDestroyRecordSetEventHandler _INautilusExplorerControlEvents_Event.OnDestroyRecordSet { add { add_OnDestroyRecordSet(value); } remove { remove_OnDestroyRecordSet(value); } }
+        event _INautilusExplorerControlEvents_OnGetFilteredRecordsEventHandler _INautilusExplorerControlEvents_Event.OnGetFilteredRecords { add { add_OnGetFilteredRecords(value); } remove { remove_OnGetFilteredRecords(value); } }
+        event _INautilusExplorerControlEvents_OnGetRecordsEventHandler _INautilusExplorerControlEvents_Event.OnGetRecords { add { add_OnGetRecords(value); } remove { remove_OnGetRecords(value); } }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        public void Finalize()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusExplorerControlEvents_SinkHelper helper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
     }
 }

@@ -232,5 +232,47 @@ internal sealed partial class _INautilusFilterControlEvents_EventProvider : _INa
         Finalize();
         GC.SuppressFinalize(this);
     }
+
+    /// <summary>
+    /// The _INautilusFilterControlEvents_Event events, each forwarding to its add_ and remove_ method.
+    /// </summary>
+    event _INautilusFilterControlEvents_OnGetFilterWhereStatementEventHandler _INautilusFilterControlEvents_Event.OnGetFilterWhereStatement { add { add_OnGetFilterWhereStatement(value); } remove { remove_OnGetFilterWhereStatement(value); } }
+    event _INautilusFilterControlEvents_OnPromptForFilterWhereStatementEventHandler _INautilusFilterControlEvents_Event.OnPromptForFilterWhereStatement { add { add_OnPromptForFilterWhereStatement(value); } remove { remove_OnPromptForFilterWhereStatement(value); } }
+
+    /// <summary>
+    /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+    /// helper is unadvised and the connection point released, leaving both fields null as the last
+    /// remove does. A failure during the cleanup is not passed on.
+    /// </summary>
+    public void Finalize()
+    {
+        bool lockTaken = false;
+        try
+        {
+            System.Threading.Monitor.Enter(this, ref lockTaken);
+            if (m_ConnectionPoint != null)
+            {
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    _INautilusFilterControlEvents_SinkHelper helper = (_INautilusFilterControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
+        catch (System.Exception)
+        {
+        }
+        finally
+        {
+            if (lockTaken)
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+    }
 }
 }

@@ -856,5 +856,58 @@ namespace GalneNix
 			Finalize();
 			GC.SuppressFinalize(this);
 		}
+
+		/// <summary>
+		/// The _INautilusNoteControlEvents_Event events, each forwarding to its add_ and remove_ method.
+		/// </summary>
+		event _INautilusNoteControlEvents_OnCreateTextNoteEventHandler _INautilusNoteControlEvents_Event.OnCreateTextNote { add { add_OnCreateTextNote(value); } remove { remove_OnCreateTextNote(value); } }
+		event _INautilusNoteControlEvents_OnCreateWebNoteEventHandler _INautilusNoteControlEvents_Event.OnCreateWebNote { add { add_OnCreateWebNote(value); } remove { remove_OnCreateWebNote(value); } }
+		event _INautilusNoteControlEvents_OnCreateRichTextNoteEventHandler _INautilusNoteControlEvents_Event.OnCreateRichTextNote { add { add_OnCreateRichTextNote(value); } remove { remove_OnCreateRichTextNote(value); } }
+		event _INautilusNoteControlEvents_OnCreateOLENoteEventHandler _INautilusNoteControlEvents_Event.OnCreateOLENote { add { add_OnCreateOLENote(value); } remove { remove_OnCreateOLENote(value); } }
+		event _INautilusNoteControlEvents_OnReadTextNoteEventHandler _INautilusNoteControlEvents_Event.OnReadTextNote { add { add_OnReadTextNote(value); } remove { remove_OnReadTextNote(value); } }
+		event _INautilusNoteControlEvents_OnReadWebNoteEventHandler _INautilusNoteControlEvents_Event.OnReadWebNote { add { add_OnReadWebNote(value); } remove { remove_OnReadWebNote(value); } }
+		event _INautilusNoteControlEvents_OnReadRichTextNoteEventHandler _INautilusNoteControlEvents_Event.OnReadRichTextNote { add { add_OnReadRichTextNote(value); } remove { remove_OnReadRichTextNote(value); } }
+		event _INautilusNoteControlEvents_OnReadOLENoteEventHandler _INautilusNoteControlEvents_Event.OnReadOLENote { add { add_OnReadOLENote(value); } remove { remove_OnReadOLENote(value); } }
+		event _INautilusNoteControlEvents_OnUpdateTextNoteEventHandler _INautilusNoteControlEvents_Event.OnUpdateTextNote { add { add_OnUpdateTextNote(value); } remove { remove_OnUpdateTextNote(value); } }
+		event _INautilusNoteControlEvents_OnUpdateWebNoteEventHandler _INautilusNoteControlEvents_Event.OnUpdateWebNote { add { add_OnUpdateWebNote(value); } remove { remove_OnUpdateWebNote(value); } }
+		event _INautilusNoteControlEvents_OnUpdateRichTextNoteEventHandler _INautilusNoteControlEvents_Event.OnUpdateRichTextNote { add { add_OnUpdateRichTextNote(value); } remove { remove_OnUpdateRichTextNote(value); } }
+		event _INautilusNoteControlEvents_OnUpdateOLENoteEventHandler _INautilusNoteControlEvents_Event.OnUpdateOLENote { add { add_OnUpdateOLENote(value); } remove { remove_OnUpdateOLENote(value); } }
+		event _INautilusNoteControlEvents_OnDeleteNoteEventHandler _INautilusNoteControlEvents_Event.OnDeleteNote { add { add_OnDeleteNote(value); } remove { remove_OnDeleteNote(value); } }
+
+		/// <summary>
+		/// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+		/// helper is unadvised and the connection point released, leaving both fields null as the last
+		/// remove does. A failure during the cleanup is not passed on.
+		/// </summary>
+		public void Finalize()
+		{
+			bool lockTaken = false;
+			try
+			{
+				System.Threading.Monitor.Enter(this, ref lockTaken);
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				if (lockTaken)
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+		}
 	}
 }

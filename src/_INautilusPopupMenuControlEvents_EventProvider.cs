@@ -316,5 +316,49 @@ namespace GalneNix
 			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
+
+		/// <summary>
+		/// The _INautilusPopupMenuControlEvents_Event events, each forwarding to its add_ and remove_ method.
+		/// </summary>
+		event _INautilusPopupMenuControlEvents_OnPopupMenuEventHandler _INautilusPopupMenuControlEvents_Event.OnPopupMenu { add { add_OnPopupMenu(value); } remove { remove_OnPopupMenu(value); } }
+		event _INautilusPopupMenuControlEvents_OnPopupMenuAtPositionEventHandler _INautilusPopupMenuControlEvents_Event.OnPopupMenuAtPosition { add { add_OnPopupMenuAtPosition(value); } remove { remove_OnPopupMenuAtPosition(value); } }
+		event _INautilusPopupMenuControlEvents_OnPopupMenuSelectDefaultEventHandler _INautilusPopupMenuControlEvents_Event.OnPopupMenuSelectDefault { add { add_OnPopupMenuSelectDefault(value); } remove { remove_OnPopupMenuSelectDefault(value); } }
+		event _INautilusPopupMenuControlEvents_OnPopupMenuSelectByNameEventHandler _INautilusPopupMenuControlEvents_Event.OnPopupMenuSelectByName { add { add_OnPopupMenuSelectByName(value); } remove { remove_OnPopupMenuSelectByName(value); } }
+
+		/// <summary>
+		/// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+		/// helper is unadvised and the connection point released, leaving both fields null as the last
+		/// remove does. A failure during the cleanup is not passed on.
+		/// </summary>
+		public void Finalize()
+		{
+			bool lockTaken = false;
+			try
+			{
+				System.Threading.Monitor.Enter(this, ref lockTaken);
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int i = 0; i < count; i++)
+					{
+						_INautilusPopupMenuControlEvents_SinkHelper helper = (_INautilusPopupMenuControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				if (lockTaken)
+				{
+					System.Threading.Monitor.Exit(this);
+				}
+			}
+		}
 	}
 }

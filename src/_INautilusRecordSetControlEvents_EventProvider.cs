@@ -209,5 +209,47 @@ namespace GalneNix
             Finalize();
             GC.SuppressFinalize(this);
         }
+
+        /// <summary>
+        /// The _INautilusRecordSetControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// </summary>
+        event _INautilusRecordSetControlEvents_OnOpenADORecordSetEventHandler _INautilusRecordSetControlEvents_Event.OnOpenADORecordSet { add { add_OnOpenADORecordSet(value); } remove { remove_OnOpenADORecordSet(value); } }
+        event _INautilusRecordSetControlEvents_OnDestroyRecordSetEventHandler _INautilusRecordSetControlEvents_Event.OnDestroyRecordSet { add { add_OnDestroyRecordSet(value); } remove { remove_OnDestroyRecordSet(value); } }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        public void Finalize()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusRecordSetControlEvents_SinkHelper helper = (_INautilusRecordSetControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
     }
 }

@@ -43,6 +43,62 @@ namespace GalneNix
         }
 
         /// <summary>
+        /// The _INautilusSchemaControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// </summary>
+        event _INautilusSchemaControlEvents_OnEntityIdFromNameEventHandler _INautilusSchemaControlEvents_Event.OnEntityIdFromName { add { add_OnEntityIdFromName(value); } remove { remove_OnEntityIdFromName(value); } }
+        event _INautilusSchemaControlEvents_OnEntityNameFromIdEventHandler _INautilusSchemaControlEvents_Event.OnEntityNameFromId { add { add_OnEntityNameFromId(value); } remove { remove_OnEntityNameFromId(value); } }
+        event _INautilusSchemaControlEvents_OnEntityIconNamesEventHandler _INautilusSchemaControlEvents_Event.OnEntityIconNames { add { add_OnEntityIconNames(value); } remove { remove_OnEntityIconNames(value); } }
+        event _INautilusSchemaControlEvents_OnGetEntityTableIdEventHandler _INautilusSchemaControlEvents_Event.OnGetEntityTableId { add { add_OnGetEntityTableId(value); } remove { remove_OnGetEntityTableId(value); } }
+        event _INautilusSchemaControlEvents_OnGetEntityKeyFieldIdEventHandler _INautilusSchemaControlEvents_Event.OnGetEntityKeyFieldId { add { add_OnGetEntityKeyFieldId(value); } remove { remove_OnGetEntityKeyFieldId(value); } }
+        event _INautilusSchemaControlEvents_OnGetEntityNameFieldIdEventHandler _INautilusSchemaControlEvents_Event.OnGetEntityNameFieldId { add { add_OnGetEntityNameFieldId(value); } remove { remove_OnGetEntityNameFieldId(value); } }
+        event _INautilusSchemaControlEvents_OnGetEntityFilterIdEventHandler _INautilusSchemaControlEvents_Event.OnGetEntityFilterId { add { add_OnGetEntityFilterId(value); } remove { remove_OnGetEntityFilterId(value); } }
+        event _INautilusSchemaControlEvents_OnGetTableDatabaseNameEventHandler _INautilusSchemaControlEvents_Event.OnGetTableDatabaseName { add { add_OnGetTableDatabaseName(value); } remove { remove_OnGetTableDatabaseName(value); } }
+        event _INautilusSchemaControlEvents_OnGetFieldDatabaseNameEventHandler _INautilusSchemaControlEvents_Event.OnGetFieldDatabaseName { add { add_OnGetFieldDatabaseName(value); } remove { remove_OnGetFieldDatabaseName(value); } }
+        event _INautilusSchemaControlEvents_OnGetTableExtraTableIdEventHandler _INautilusSchemaControlEvents_Event.OnGetTableExtraTableId { add { add_OnGetTableExtraTableId(value); } remove { remove_OnGetTableExtraTableId(value); } }
+        event _INautilusSchemaControlEvents_OnGetTableKeyFieldIdEventHandler _INautilusSchemaControlEvents_Event.OnGetTableKeyFieldId { add { add_OnGetTableKeyFieldId(value); } remove { remove_OnGetTableKeyFieldId(value); } }
+        event _INautilusSchemaControlEvents_OnGetFieldTableIdEventHandler _INautilusSchemaControlEvents_Event.OnGetFieldTableId { add { add_OnGetFieldTableId(value); } remove { remove_OnGetFieldTableId(value); } }
+        event _INautilusSchemaControlEvents_OnCheckFieldInTableEventHandler _INautilusSchemaControlEvents_Event.OnCheckFieldInTable { add { add_OnCheckFieldInTable(value); } remove { remove_OnCheckFieldInTable(value); } }
+        event _INautilusSchemaControlEvents_OnGetTableIdFromDatabaseNameEventHandler _INautilusSchemaControlEvents_Event.OnGetTableIdFromDatabaseName { add { add_OnGetTableIdFromDatabaseName(value); } remove { remove_OnGetTableIdFromDatabaseName(value); } }
+        event _INautilusSchemaControlEvents_OnGetTableAllowVersioningEventHandler _INautilusSchemaControlEvents_Event.OnGetTableAllowVersioning { add { add_OnGetTableAllowVersioning(value); } remove { remove_OnGetTableAllowVersioning(value); } }
+        event _INautilusSchemaControlEvents_OnGetEntitySecurityItemPrefixEventHandler _INautilusSchemaControlEvents_Event.OnGetEntitySecurityItemPrefix { add { add_OnGetEntitySecurityItemPrefix(value); } remove { remove_OnGetEntitySecurityItemPrefix(value); } }
+
+        /// <summary>
+        /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+        /// helper is unadvised and the connection point released, leaving both fields null as the last
+        /// remove does. A failure during the cleanup is not passed on.
+        /// </summary>
+        public void Finalize()
+        {
+            bool lockTaken = false;
+            try
+            {
+                System.Threading.Monitor.Enter(this, ref lockTaken);
+                if (m_ConnectionPoint != null)
+                {
+                    int count = m_aEventSinkHelpers.Count;
+                    for (int i = 0; i < count; i++)
+                    {
+                        _INautilusSchemaControlEvents_SinkHelper helper = (_INautilusSchemaControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                if (lockTaken)
+                {
+                    System.Threading.Monitor.Exit(this);
+                }
+            }
+        }
+
+        /// <summary>
         /// Fetches the connection point and starts an empty helper list. Callers run it only while
         /// holding the lock and only when m_ConnectionPoint is null.
         /// </summary>

@@ -502,5 +502,51 @@ internal sealed partial class _INautilusUserControlEvents_EventProvider : _INaut
         Finalize();
         GC.SuppressFinalize(this);
     }
+
+    /// <summary>
+    /// The _INautilusUserControlEvents_Event events, each forwarding to its add_ and remove_ method.
+    /// </summary>
+    event _INautilusUserControlEvents_OnGetOperatorNameEventHandler _INautilusUserControlEvents_Event.OnGetOperatorName { add { add_OnGetOperatorName(value); } remove { remove_OnGetOperatorName(value); } }
+    event _INautilusUserControlEvents_OnGetOperatorIdEventHandler _INautilusUserControlEvents_Event.OnGetOperatorId { add { add_OnGetOperatorId(value); } remove { remove_OnGetOperatorId(value); } }
+    event _INautilusUserControlEvents_OnGetRoleNameEventHandler _INautilusUserControlEvents_Event.OnGetRoleName { add { add_OnGetRoleName(value); } remove { remove_OnGetRoleName(value); } }
+    event _INautilusUserControlEvents_OnGetRoleIdEventHandler _INautilusUserControlEvents_Event.OnGetRoleId { add { add_OnGetRoleId(value); } remove { remove_OnGetRoleId(value); } }
+    event _INautilusUserControlEvents_OnGetWorkstationNameEventHandler _INautilusUserControlEvents_Event.OnGetWorkstationName { add { add_OnGetWorkstationName(value); } remove { remove_OnGetWorkstationName(value); } }
+    event _INautilusUserControlEvents_OnGetWorkstationIdEventHandler _INautilusUserControlEvents_Event.OnGetWorkstationId { add { add_OnGetWorkstationId(value); } remove { remove_OnGetWorkstationId(value); } }
+
+    /// <summary>
+    /// The finalization cleanup that Dispose runs: under the provider's lock, every advised sink
+    /// helper is unadvised and the connection point released, leaving both fields null as the last
+    /// remove does. A failure during the cleanup is not passed on.
+    /// </summary>
+    public void Finalize()
+    {
+        bool lockTaken = false;
+        try
+        {
+            System.Threading.Monitor.Enter(this, ref lockTaken);
+            if (m_ConnectionPoint != null)
+            {
+                int count = m_aEventSinkHelpers.Count;
+                for (int i = 0; i < count; i++)
+                {
+                    _INautilusUserControlEvents_SinkHelper helper = (_INautilusUserControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                    m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+        }
+        catch (System.Exception)
+        {
+        }
+        finally
+        {
+            if (lockTaken)
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+    }
 }
 }

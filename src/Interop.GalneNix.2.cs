@@ -372,7 +372,7 @@ namespace GalneNix
         }
 
         /// <summary>
-        /// The _INautilusCallbackControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// The _Event interface's events, each forwarding to its add_ and remove_ method.
         /// </summary>
         event _INautilusCallbackControlEvents_OnOpenExtensionWindowEventHandler _INautilusCallbackControlEvents_Event.OnOpenExtensionWindow { add { add_OnOpenExtensionWindow(value); } remove { remove_OnOpenExtensionWindow(value); } }
         event _INautilusCallbackControlEvents_OnOpenPropertySheetEventHandler _INautilusCallbackControlEvents_Event.OnOpenPropertySheet { add { add_OnOpenPropertySheet(value); } remove { remove_OnOpenPropertySheet(value); } }

@@ -185,7 +185,7 @@ namespace GalneNix
         }
 
         /// <summary>
-        /// The _INautilusMetricsControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// The _Event interface's events, each forwarding to its add_ and remove_ method.
         /// </summary>
         event _INautilusMetricsControlEvents_OnGetMetricsEventHandler _INautilusMetricsControlEvents_Event.OnGetMetrics { add { add_OnGetMetrics(value); } remove { remove_OnGetMetrics(value); } }
 
@@ -724,7 +724,7 @@ namespace GalneNix
         }
 
         /// <summary>
-        /// The _INautilusConfigControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// The _Event interface's events, each forwarding to its add_ and remove_ method.
         /// </summary>
         event _INautilusConfigControlEvents_OnGetBooleanItemEventHandler _INautilusConfigControlEvents_Event.OnGetBooleanItem { add { add_OnGetBooleanItem(value); } remove { remove_OnGetBooleanItem(value); } }
         event _INautilusConfigControlEvents_OnGetStringItemEventHandler _INautilusConfigControlEvents_Event.OnGetStringItem { add { add_OnGetStringItem(value); } remove { remove_OnGetStringItem(value); } }

@@ -243,7 +243,7 @@ namespace GalneNix {
         }
 
         /// <summary>
-        /// The _INautilusLicensingControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// The _Event interface's events, each forwarding to its add_ and remove_ method.
         /// </summary>
         event _INautilusLicensingControlEvents_OnCheckOutEventHandler _INautilusLicensingControlEvents_Event.OnCheckOut { add { add_OnCheckOut(value); } remove { remove_OnCheckOut(value); } }
         event _INautilusLicensingControlEvents_OnCheckInEventHandler _INautilusLicensingControlEvents_Event.OnCheckIn { add { add_OnCheckIn(value); } remove { remove_OnCheckIn(value); } }
@@ -1078,7 +1078,7 @@ namespace GalneNix {
         }
 
         /// <summary>
-        /// The _INautilusProcessXMLControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// The _Event interface's events, each forwarding to its add_ and remove_ method.
         /// </summary>
         event _INautilusProcessXMLControlEvents_OnProcessXMLEventHandler _INautilusProcessXMLControlEvents_Event.OnProcessXML { add { add_OnProcessXML(value); } remove { remove_OnProcessXML(value); } }
         event _INautilusProcessXMLControlEvents_OnProcessXMLFileEventHandler _INautilusProcessXMLControlEvents_Event.OnProcessXMLFile { add { add_OnProcessXMLFile(value); } remove { remove_OnProcessXMLFile(value); } }

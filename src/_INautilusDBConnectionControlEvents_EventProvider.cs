@@ -1116,7 +1116,7 @@ namespace GalneNix
 		}
 
 		/// <summary>
-		/// The _INautilusDBConnectionControlEvents_Event events, each forwarding to its add_ and remove_ method.
+		/// The _Event interface's events, each forwarding to its add_ and remove_ method.
 		/// </summary>
 		event _INautilusDBConnectionControlEvents_OnGetUsernameEventHandler _INautilusDBConnectionControlEvents_Event.OnGetUsername { add { add_OnGetUsername(value); } remove { remove_OnGetUsername(value); } }
 		event _INautilusDBConnectionControlEvents_OnGetPasswordEventHandler _INautilusDBConnectionControlEvents_Event.OnGetPassword { add { add_OnGetPassword(value); } remove { remove_OnGetPassword(value); } }

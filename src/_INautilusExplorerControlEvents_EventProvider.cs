@@ -791,7 +791,7 @@ namespace GalneNix
         }
 
         /// <summary>
-        /// The _INautilusExplorerControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// The _Event interface's events, each forwarding to its add_ and remove_ method.
         /// </summary>
         event _INautilusExplorerControlEvents_OnGetDisplayColumnsEventHandler _INautilusExplorerControlEvents_Event.OnGetDisplayColumns { add { add_OnGetDisplayColumns(value); } remove { remove_OnGetDisplayColumns(value); } }
         event _INautilusExplorerControlEvents_OnGetEntityColumnsEventHandler _INautilusExplorerControlEvents_Event.OnGetEntityColumns { add { add_OnGetEntityColumns(value); } remove { remove_OnGetEntityColumns(value); } }

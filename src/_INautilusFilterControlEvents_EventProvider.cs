@@ -234,7 +234,7 @@ internal sealed partial class _INautilusFilterControlEvents_EventProvider : _INa
     }
 
     /// <summary>
-    /// The _INautilusFilterControlEvents_Event events, each forwarding to its add_ and remove_ method.
+    /// The _Event interface's events, each forwarding to its add_ and remove_ method.
     /// </summary>
     event _INautilusFilterControlEvents_OnGetFilterWhereStatementEventHandler _INautilusFilterControlEvents_Event.OnGetFilterWhereStatement { add { add_OnGetFilterWhereStatement(value); } remove { remove_OnGetFilterWhereStatement(value); } }
     event _INautilusFilterControlEvents_OnPromptForFilterWhereStatementEventHandler _INautilusFilterControlEvents_Event.OnPromptForFilterWhereStatement { add { add_OnPromptForFilterWhereStatement(value); } remove { remove_OnPromptForFilterWhereStatement(value); } }

@@ -858,7 +858,7 @@ namespace GalneNix
 		}
 
 		/// <summary>
-		/// The _INautilusNoteControlEvents_Event events, each forwarding to its add_ and remove_ method.
+		/// The _Event interface's events, each forwarding to its add_ and remove_ method.
 		/// </summary>
 		event _INautilusNoteControlEvents_OnCreateTextNoteEventHandler _INautilusNoteControlEvents_Event.OnCreateTextNote { add { add_OnCreateTextNote(value); } remove { remove_OnCreateTextNote(value); } }
 		event _INautilusNoteControlEvents_OnCreateWebNoteEventHandler _INautilusNoteControlEvents_Event.OnCreateWebNote { add { add_OnCreateWebNote(value); } remove { remove_OnCreateWebNote(value); } }

@@ -318,7 +318,7 @@ namespace GalneNix
 		}
 
 		/// <summary>
-		/// The _INautilusPopupMenuControlEvents_Event events, each forwarding to its add_ and remove_ method.
+		/// The _Event interface's events, each forwarding to its add_ and remove_ method.
 		/// </summary>
 		event _INautilusPopupMenuControlEvents_OnPopupMenuEventHandler _INautilusPopupMenuControlEvents_Event.OnPopupMenu { add { add_OnPopupMenu(value); } remove { remove_OnPopupMenu(value); } }
 		event _INautilusPopupMenuControlEvents_OnPopupMenuAtPositionEventHandler _INautilusPopupMenuControlEvents_Event.OnPopupMenuAtPosition { add { add_OnPopupMenuAtPosition(value); } remove { remove_OnPopupMenuAtPosition(value); } }

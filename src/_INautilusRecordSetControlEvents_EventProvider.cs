@@ -211,7 +211,7 @@ namespace GalneNix
         }
 
         /// <summary>
-        /// The _INautilusRecordSetControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// The _Event interface's events, each forwarding to its add_ and remove_ method.
         /// </summary>
         event _INautilusRecordSetControlEvents_OnOpenADORecordSetEventHandler _INautilusRecordSetControlEvents_Event.OnOpenADORecordSet { add { add_OnOpenADORecordSet(value); } remove { remove_OnOpenADORecordSet(value); } }
         event _INautilusRecordSetControlEvents_OnDestroyRecordSetEventHandler _INautilusRecordSetControlEvents_Event.OnDestroyRecordSet { add { add_OnDestroyRecordSet(value); } remove { remove_OnDestroyRecordSet(value); } }

@@ -43,7 +43,7 @@ namespace GalneNix
         }
 
         /// <summary>
-        /// The _INautilusSchemaControlEvents_Event events, each forwarding to its add_ and remove_ method.
+        /// The _Event interface's events, each forwarding to its add_ and remove_ method.
         /// </summary>
         event _INautilusSchemaControlEvents_OnEntityIdFromNameEventHandler _INautilusSchemaControlEvents_Event.OnEntityIdFromName { add { add_OnEntityIdFromName(value); } remove { remove_OnEntityIdFromName(value); } }
         event _INautilusSchemaControlEvents_OnEntityNameFromIdEventHandler _INautilusSchemaControlEvents_Event.OnEntityNameFromId { add { add_OnEntityNameFromId(value); } remove { remove_OnEntityNameFromId(value); } }

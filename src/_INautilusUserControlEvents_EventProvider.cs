@@ -504,7 +504,7 @@ internal sealed partial class _INautilusUserControlEvents_EventProvider : _INaut
     }
 
     /// <summary>
-    /// The _INautilusUserControlEvents_Event events, each forwarding to its add_ and remove_ method.
+    /// The _Event interface's events, each forwarding to its add_ and remove_ method.
     /// </summary>
     event _INautilusUserControlEvents_OnGetOperatorNameEventHandler _INautilusUserControlEvents_Event.OnGetOperatorName { add { add_OnGetOperatorName(value); } remove { remove_OnGetOperatorName(value); } }
     event _INautilusUserControlEvents_OnGetOperatorIdEventHandler _INautilusUserControlEvents_Event.OnGetOperatorId { add { add_OnGetOperatorId(value); } remove { remove_OnGetOperatorId(value); } }

@@ -122,14 +122,9 @@ namespace GalneNix.Stubs
             if (FrontEnd == null)
                 throw new COMException("No front end is set up for this control.", E_UNEXPECTED);
             MethodInfo handler = source.GetMethod("On" + method.Name);
-            ParameterInfo[] parameters = method.GetParameters();
-            var expected = new List<Type>();
-            foreach (ParameterInfo p in parameters)
-                if (!p.IsOut)
-                    expected.Add(p.ParameterType);
-            foreach (ParameterInfo p in parameters)
-                if (p.IsOut)
-                    expected.Add(p.ParameterType);
+            var order = new List<ParameterInfo>(Array.FindAll(method.GetParameters(), p => !p.IsOut));
+            order.AddRange(Array.FindAll(method.GetParameters(), p => p.IsOut));
+            var expected = order.ConvertAll(p => p.ParameterType);
             bool answerByRef = handler != null && handler.ReturnType == typeof(void) && method.ReturnType != typeof(void);
             if (answerByRef)
                 expected.Add(method.ReturnType.MakeByRefType());
@@ -140,20 +135,17 @@ namespace GalneNix.Stubs
                 throw new COMException("The server's own logic for " + method.Name + " is not part of this stand-in.", E_NOTIMPL);
 
             var eventArgs = new object[expected.Count];
-            int next = 0;
-            foreach (ParameterInfo p in parameters)
-                if (!p.IsOut)
-                    eventArgs[next++] = callArgs[p.Position];
-            for (int i = next; i < expected.Count; i++)
+            for (int i = 0; i < expected.Count; i++)
             {
-                Type held = expected[i].GetElementType();
-                eventArgs[i] = held.IsValueType ? Activator.CreateInstance(held) : null;
+                Type held = expected[i].IsByRef ? expected[i].GetElementType() : expected[i];
+                bool input = i < order.Count && !order[i].IsOut;
+                eventArgs[i] = input ? callArgs[order[i].Position] : held.IsValueType ? Activator.CreateInstance(held) : null;
             }
             object result = Raise(handler.Name, eventArgs);
-            foreach (ParameterInfo p in parameters)
-                if (p.IsOut)
-                    callArgs[p.Position] = eventArgs[next++];
-            return answerByRef ? eventArgs[next] : result;
+            for (int i = 0; i < order.Count; i++)
+                if (order[i].IsOut)
+                    callArgs[order[i].Position] = eventArgs[i];
+            return answerByRef ? eventArgs[order.Count] : result;
         }
 
         sealed class ServiceProxy : RealProxy

@@ -1,8 +1,9 @@
 // A plain stand-in for the host server, a Windows COM server that cannot run here. It plays what
 // the server and the COM runtime do for the library: a control's connection point, the front end's
-// delegation, the runtime's creation of an event provider, the server's service objects (which
-// forward each call to the front end's handlers as the matching event) and the server's registry
-// of named services. The server's own logic, such as record sets and translation, is not rebuilt.
+// delegation, the runtime's creation and disposal of an event provider, the server's service
+// objects (which forward each call to the front end's handlers as the matching event) and the
+// server's registry of named services. The server's own logic, such as record sets and
+// translation, is not rebuilt.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -83,7 +84,13 @@ namespace GalneNix.Stubs
         public T Events<T>()
         {
             var named = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(T), typeof(ComEventInterfaceAttribute));
-            return (T)Activator.CreateInstance(named.EventProvider, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { this }, null);
+            object provider = Activator.CreateInstance(named.EventProvider, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { this }, null);
+            // Plays the runtime keeping the provider with its control and disposing it when the
+            // control is released: at exit or unload it unadvises while its connection point works.
+            EventHandler dispose = (sender, e) => ((IDisposable)provider).Dispose();
+            AppDomain.CurrentDomain.ProcessExit += dispose;
+            AppDomain.CurrentDomain.DomainUnload += dispose;
+            return (T)provider;
         }
 
         /// <summary>

@@ -445,7 +445,7 @@ namespace GalneNix
     /// Lets new NautilusNote() create NautilusNoteClass.
     /// </summary>
     [global::System.Runtime.InteropServices.CoClass(typeof(NautilusNoteClass))]
-    [global::System.Runtime.InteropServices.Guid("412E3A33-E686-4672-913B-588AA7309FE9")]
+    [global::System.Runtime.InteropServices.Guid("89865BB4-7FDD-4ED0-8C16-2B91101A7AB2")]
     [global::System.Runtime.InteropServices.ComImport()]
     public interface NautilusNote : GalneNix.INautilusNote
     {

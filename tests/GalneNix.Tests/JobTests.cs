@@ -213,6 +213,11 @@ namespace GalneNix.Tests
             events.OnAddIcon -= add;
             events.OnGetSmallIcon -= small;
             Assert.Equal(0, control.Connections);
+
+            // Dispose unadvises the sinks that are still added.
+            events.OnAddIcon += add;
+            ((IDisposable)events).Dispose();
+            Assert.Equal(0, control.Connections);
         }
 
         [Fact]

@@ -1061,45 +1061,46 @@ namespace GalneNix
         /// </summary>
         public int m_dwCookie;
 
-        public void OnGetLargeImageListHandle(ref int arg1)
+        public void OnGetLargeImageListHandle(ref int imageListHandle)
         {
             if (this.m_OnGetLargeImageListHandleDelegate != null)
             {
-                // The handler takes an out parameter, so when one is set it must assign arg1, and
-                // whatever COM passed in is replaced. With no handler set, the ref value goes back
-                // to COM unchanged.
-                this.m_OnGetLargeImageListHandleDelegate(out arg1);
+                // The handler takes an out parameter, so when one is set it must assign
+                // imageListHandle, and whatever COM passed in is replaced. With no handler set, the
+                // ref value goes back to COM unchanged.
+                this.m_OnGetLargeImageListHandleDelegate(out imageListHandle);
             }
         }
 
-        public void OnGetSmallImageListHandle(ref int arg1)
+        public void OnGetSmallImageListHandle(ref int imageListHandle)
         {
             if (this.m_OnGetSmallImageListHandleDelegate != null)
             {
-                this.m_OnGetSmallImageListHandleDelegate(out arg1);
+                this.m_OnGetSmallImageListHandleDelegate(out imageListHandle);
             }
         }
 
         /// <summary>
-        /// arg2 is replaced by the handler's out value only when a handler is set; otherwise COM
-        /// gets back the value it passed.
+        /// iconIndex is replaced by the handler's out value only when a handler is set; otherwise
+        /// COM gets back the value it passed.
         /// </summary>
-        public void OnAddIcon(string arg1, ref int arg2)
+        public void OnAddIcon(string iconName, ref int iconIndex)
         {
             if (this.m_OnAddIconDelegate != null)
             {
-                this.m_OnAddIconDelegate(arg1, out arg2);
+                this.m_OnAddIconDelegate(iconName, out iconIndex);
             }
         }
 
         /// <summary>
-        /// arg1 is passed through as given; arg2 follows the same rule as in OnAddIcon.
+        /// iconIndex is passed through as given; iconHandle follows the same rule as in
+        /// OnAddIcon.
         /// </summary>
-        public void OnGetSmallIcon(int arg1, ref int arg2)
+        public void OnGetSmallIcon(int iconIndex, ref int iconHandle)
         {
             if (this.m_OnGetSmallIconDelegate != null)
             {
-                this.m_OnGetSmallIconDelegate(arg1, out arg2);
+                this.m_OnGetSmallIconDelegate(iconIndex, out iconHandle);
             }
         }
 
@@ -1135,22 +1136,22 @@ namespace GalneNix
         public int m_dwCookie;
 
         /// <summary>
-        /// arg3 and arg4 are replaced by the handler's out values when a handler is set; with no
-        /// handler, COM gets back the values it passed.
+        /// errorMessage and licenseId are replaced by the handler's out values when a handler is
+        /// set; with no handler, COM gets back the values it passed.
         /// </summary>
-        public void OnCheckOut(string arg1, string arg2, ref string arg3, ref string arg4)
+        public void OnCheckOut(string feature, string version, ref string errorMessage, ref string licenseId)
         {
             if (this.m_OnCheckOutDelegate != null)
             {
-                this.m_OnCheckOutDelegate(arg1, arg2, out arg3, out arg4);
+                this.m_OnCheckOutDelegate(feature, version, out errorMessage, out licenseId);
             }
         }
 
-        public void OnCheckIn(string arg1)
+        public void OnCheckIn(string licenseId)
         {
             if (this.m_OnCheckInDelegate != null)
             {
-                this.m_OnCheckInDelegate(arg1);
+                this.m_OnCheckInDelegate(licenseId);
             }
         }
 

@@ -36,11 +36,11 @@ namespace GalneNix
             }
         }
 
-        public void OnOpenPropertySheet(double firstValue, double secondValue)
+        public void OnOpenPropertySheet(double EntityID, double Key)
         {
             if (m_OnOpenPropertySheetDelegate != null)
             {
-                m_OnOpenPropertySheetDelegate(firstValue, secondValue);
+                m_OnOpenPropertySheetDelegate(EntityID, Key);
                 return;
             }
         }

@@ -929,19 +929,19 @@ namespace GalneNix
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(1)]
-        void OnGetLargeImageListHandle(ref int arg1);
+        void OnGetLargeImageListHandle(ref int imageListHandle);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(2)]
-        void OnGetSmallImageListHandle(ref int arg1);
+        void OnGetSmallImageListHandle(ref int imageListHandle);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(3)]
-        void OnAddIcon([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string arg1, ref int arg2);
+        void OnAddIcon([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string iconName, ref int iconIndex);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(4)]
-        void OnGetSmallIcon([global::System.Runtime.InteropServices.In()] int arg1, ref int arg2);
+        void OnGetSmallIcon([global::System.Runtime.InteropServices.In()] int iconIndex, ref int iconHandle);
     }
     
     /// <summary>
@@ -955,11 +955,11 @@ namespace GalneNix
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(1)]
-        void OnCheckOut([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string arg1, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string arg2, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string arg3, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string arg4);
+        void OnCheckOut([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string feature, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string version, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string errorMessage, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string licenseId);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(2)]
-        void OnCheckIn([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string arg1);
+        void OnCheckIn([global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string licenseId);
     }
 
     /// <summary>
@@ -987,55 +987,55 @@ namespace GalneNix
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(1)]
-        void OnCreateTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string d, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string e, ref double f);
+        void OnCreateTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double recordId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string subject, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string text, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref double noteEntryId);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(2)]
-        void OnCreateWebNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string d, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string e, ref double f);
+        void OnCreateWebNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double recordId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string subject, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string webPage, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref double noteEntryId);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(3)]
-        void OnCreateRichTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In()] object d, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string e, ref double f);
+        void OnCreateRichTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double recordId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string subject, [global::System.Runtime.InteropServices.In()] object details, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref double noteEntryId);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(4)]
-        void OnCreateOLENote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string d, [global::System.Runtime.InteropServices.In()] object e, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string f, ref double g);
+        void OnCreateOLENote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double recordId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string subject, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string attachmentFilename, [global::System.Runtime.InteropServices.In()] object attachment, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref double noteEntryId);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(5)]
-        void OnReadTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d);
+        void OnReadTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string text);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(6)]
-        void OnReadWebNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d);
+        void OnReadWebNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string webPage);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(7)]
-        void OnReadRichTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, ref object d);
+        void OnReadRichTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref object details);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(8)]
-        void OnReadOLENote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, ref object d);
+        void OnReadOLENote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref object attachment);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(9)]
-        void OnUpdateTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d, ref bool e);
+        void OnUpdateTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string text, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref bool success);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(10)]
-        void OnUpdateWebNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d, ref bool e);
+        void OnUpdateWebNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string webPage, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref bool success);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(11)]
-        void OnUpdateRichTextNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In()] object c, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string d, ref bool e);
+        void OnUpdateRichTextNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.In()] object details, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref bool success);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(12)]
-        void OnUpdateOLENote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string c, [global::System.Runtime.InteropServices.In()] object d, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string e, ref bool f);
+        void OnUpdateOLENote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.In(), global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string attachmentFilename, [global::System.Runtime.InteropServices.In()] object attachment, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref bool success);
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [global::System.Runtime.InteropServices.DispId(13)]
-        void OnDeleteNote([global::System.Runtime.InteropServices.In()] double a, [global::System.Runtime.InteropServices.In()] double b, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string c, ref bool d);
+        void OnDeleteNote([global::System.Runtime.InteropServices.In()] double EntityID, [global::System.Runtime.InteropServices.In()] double noteEntryId, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] ref string sErrors, ref bool success);
     }
     
     /// <summary>

@@ -21,7 +21,7 @@ namespace GalneNix{
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(2)]
-		void OnOpenPropertySheet([In] double firstValue, [In] double secondValue);
+		void OnOpenPropertySheet([In] double EntityID, [In] double Key);
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(3)]
@@ -112,7 +112,7 @@ namespace GalneNix{
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(12)]
-		void OnCommitWork([In, MarshalAs(UnmanagedType.BStr)] string value);
+		void OnCommitWork([In, MarshalAs(UnmanagedType.BStr)] string comments);
 
 		[MethodImplAttribute(MethodImplOptions.InternalCall)]
 		[DispId(13)]
@@ -210,7 +210,7 @@ namespace GalneNix{
 	public delegate void _INautilusCallbackControlEvents_OnOpenPlateEditorWindowEventHandler([In, MarshalAs(UnmanagedType.BStr)] string bstrAppId, [In, MarshalAs(UnmanagedType.BStr)] string bstrTitle, [In, MarshalAs(UnmanagedType.BStr)] string bstrArguments);
 
 	[ComVisible(false)]
-	public delegate void _INautilusCallbackControlEvents_OnOpenPropertySheetEventHandler([In] double firstValue, [In] double secondValue);
+	public delegate void _INautilusCallbackControlEvents_OnOpenPropertySheetEventHandler([In] double EntityID, [In] double Key);
 
 	[ComVisible(false)]
 	public delegate bool _INautilusConfigControlEvents_OnCheckItemExistsEventHandler([In, MarshalAs(UnmanagedType.BStr)] string itemName);
@@ -235,7 +235,7 @@ namespace GalneNix{
 	public delegate void _INautilusDBConnectionControlEvents_OnCheckUserPasswordEventHandler([In, MarshalAs(UnmanagedType.BStr)] string userName, [In, MarshalAs(UnmanagedType.BStr)] string password, [MarshalAs(UnmanagedType.BStr)] out string result);
 
 	[ComVisible(false)]
-	public delegate void _INautilusDBConnectionControlEvents_OnCommitWorkEventHandler([In, MarshalAs(UnmanagedType.BStr)] string value);
+	public delegate void _INautilusDBConnectionControlEvents_OnCommitWorkEventHandler([In, MarshalAs(UnmanagedType.BStr)] string comments);
 
 	[ComVisible(false)]
 	public delegate void _INautilusDBConnectionControlEvents_OnGetADOConnectionStringEventHandler([MarshalAs(UnmanagedType.BStr)] out string connectionString);
@@ -304,64 +304,64 @@ namespace GalneNix{
 	public delegate void _INautilusFilterControlEvents_OnPromptForFilterWhereStatementEventHandler([In] double cookie, [In] bool OkCancelButton, [MarshalAs(UnmanagedType.BStr)] out string WhereClauseOut);
 
 	[ComVisible(false)]
-	public delegate void _INautilusImageListControlEvents_OnAddIconEventHandler([In, MarshalAs(UnmanagedType.BStr)] string arg1, out int arg2);
+	public delegate void _INautilusImageListControlEvents_OnAddIconEventHandler([In, MarshalAs(UnmanagedType.BStr)] string iconName, out int iconIndex);
 
 	[ComVisible(false)]
-	public delegate void _INautilusImageListControlEvents_OnGetLargeImageListHandleEventHandler(out int arg1);
+	public delegate void _INautilusImageListControlEvents_OnGetLargeImageListHandleEventHandler(out int imageListHandle);
 
 	[ComVisible(false)]
-	public delegate void _INautilusImageListControlEvents_OnGetSmallIconEventHandler([In] int arg1, out int arg2);
+	public delegate void _INautilusImageListControlEvents_OnGetSmallIconEventHandler([In] int iconIndex, out int iconHandle);
 
 	[ComVisible(false)]
-	public delegate void _INautilusImageListControlEvents_OnGetSmallImageListHandleEventHandler(out int arg1);
+	public delegate void _INautilusImageListControlEvents_OnGetSmallImageListHandleEventHandler(out int imageListHandle);
 
 	[ComVisible(false)]
-	public delegate void _INautilusLicensingControlEvents_OnCheckInEventHandler([In, MarshalAs(UnmanagedType.BStr)] string arg1);
+	public delegate void _INautilusLicensingControlEvents_OnCheckInEventHandler([In, MarshalAs(UnmanagedType.BStr)] string licenseId);
 
 	[ComVisible(false)]
-	public delegate void _INautilusLicensingControlEvents_OnCheckOutEventHandler([In, MarshalAs(UnmanagedType.BStr)] string arg1, [In, MarshalAs(UnmanagedType.BStr)] string arg2, [MarshalAs(UnmanagedType.BStr)] out string arg3, [MarshalAs(UnmanagedType.BStr)] out string arg4);
+	public delegate void _INautilusLicensingControlEvents_OnCheckOutEventHandler([In, MarshalAs(UnmanagedType.BStr)] string feature, [In, MarshalAs(UnmanagedType.BStr)] string version, [MarshalAs(UnmanagedType.BStr)] out string errorMessage, [MarshalAs(UnmanagedType.BStr)] out string licenseId);
 
 	[ComVisible(false)]
 	public delegate int _INautilusMetricsControlEvents_OnGetMetricsEventHandler([In] NautilusMetricsItem item);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnCreateOLENoteEventHandler([In] double a, [In] double b, [In, MarshalAs(UnmanagedType.BStr)] string c, [In, MarshalAs(UnmanagedType.BStr)] string d, [In] object e, [MarshalAs(UnmanagedType.BStr)] out string f, out double g);
+	public delegate void _INautilusNoteControlEvents_OnCreateOLENoteEventHandler([In] double EntityID, [In] double recordId, [In, MarshalAs(UnmanagedType.BStr)] string subject, [In, MarshalAs(UnmanagedType.BStr)] string attachmentFilename, [In] object attachment, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out double noteEntryId);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnCreateRichTextNoteEventHandler([In] double a, [In] double b, [In, MarshalAs(UnmanagedType.BStr)] string c, [In] object d, [MarshalAs(UnmanagedType.BStr)] out string e, out double f);
+	public delegate void _INautilusNoteControlEvents_OnCreateRichTextNoteEventHandler([In] double EntityID, [In] double recordId, [In, MarshalAs(UnmanagedType.BStr)] string subject, [In] object details, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out double noteEntryId);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnCreateTextNoteEventHandler([In] double a, [In] double b, [In, MarshalAs(UnmanagedType.BStr)] string c, [In, MarshalAs(UnmanagedType.BStr)] string d, [MarshalAs(UnmanagedType.BStr)] out string e, out double f);
+	public delegate void _INautilusNoteControlEvents_OnCreateTextNoteEventHandler([In] double EntityID, [In] double recordId, [In, MarshalAs(UnmanagedType.BStr)] string subject, [In, MarshalAs(UnmanagedType.BStr)] string text, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out double noteEntryId);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnCreateWebNoteEventHandler([In] double a, [In] double b, [In, MarshalAs(UnmanagedType.BStr)] string c, [In, MarshalAs(UnmanagedType.BStr)] string d, [MarshalAs(UnmanagedType.BStr)] out string e, out double f);
+	public delegate void _INautilusNoteControlEvents_OnCreateWebNoteEventHandler([In] double EntityID, [In] double recordId, [In, MarshalAs(UnmanagedType.BStr)] string subject, [In, MarshalAs(UnmanagedType.BStr)] string webPage, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out double noteEntryId);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnDeleteNoteEventHandler([In] double a, [In] double b, [MarshalAs(UnmanagedType.BStr)] out string c, out bool d);
+	public delegate void _INautilusNoteControlEvents_OnDeleteNoteEventHandler([In] double EntityID, [In] double noteEntryId, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out bool success);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnReadOLENoteEventHandler([In] double a, [In] double b, [MarshalAs(UnmanagedType.BStr)] out string c, out object d);
+	public delegate void _INautilusNoteControlEvents_OnReadOLENoteEventHandler([In] double EntityID, [In] double noteEntryId, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out object attachment);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnReadRichTextNoteEventHandler([In] double a, [In] double b, [MarshalAs(UnmanagedType.BStr)] out string c, out object d);
+	public delegate void _INautilusNoteControlEvents_OnReadRichTextNoteEventHandler([In] double EntityID, [In] double noteEntryId, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out object details);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnReadTextNoteEventHandler([In] double a, [In] double b, [MarshalAs(UnmanagedType.BStr)] out string c, [MarshalAs(UnmanagedType.BStr)] out string d);
+	public delegate void _INautilusNoteControlEvents_OnReadTextNoteEventHandler([In] double EntityID, [In] double noteEntryId, [MarshalAs(UnmanagedType.BStr)] out string sErrors, [MarshalAs(UnmanagedType.BStr)] out string text);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnReadWebNoteEventHandler([In] double a, [In] double b, [MarshalAs(UnmanagedType.BStr)] out string c, [MarshalAs(UnmanagedType.BStr)] out string d);
+	public delegate void _INautilusNoteControlEvents_OnReadWebNoteEventHandler([In] double EntityID, [In] double noteEntryId, [MarshalAs(UnmanagedType.BStr)] out string sErrors, [MarshalAs(UnmanagedType.BStr)] out string webPage);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnUpdateOLENoteEventHandler([In] double a, [In] double b, [In, MarshalAs(UnmanagedType.BStr)] string c, [In] object d, [MarshalAs(UnmanagedType.BStr)] out string e, out bool f);
+	public delegate void _INautilusNoteControlEvents_OnUpdateOLENoteEventHandler([In] double EntityID, [In] double noteEntryId, [In, MarshalAs(UnmanagedType.BStr)] string attachmentFilename, [In] object attachment, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out bool success);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnUpdateRichTextNoteEventHandler([In] double a, [In] double b, [In] object c, [MarshalAs(UnmanagedType.BStr)] out string d, out bool e);
+	public delegate void _INautilusNoteControlEvents_OnUpdateRichTextNoteEventHandler([In] double EntityID, [In] double noteEntryId, [In] object details, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out bool success);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnUpdateTextNoteEventHandler([In] double a, [In] double b, [In, MarshalAs(UnmanagedType.BStr)] string c, [MarshalAs(UnmanagedType.BStr)] out string d, out bool e);
+	public delegate void _INautilusNoteControlEvents_OnUpdateTextNoteEventHandler([In] double EntityID, [In] double noteEntryId, [In, MarshalAs(UnmanagedType.BStr)] string text, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out bool success);
 
 	[ComVisible(false)]
-	public delegate void _INautilusNoteControlEvents_OnUpdateWebNoteEventHandler([In] double a, [In] double b, [In, MarshalAs(UnmanagedType.BStr)] string c, [MarshalAs(UnmanagedType.BStr)] out string d, out bool e);
+	public delegate void _INautilusNoteControlEvents_OnUpdateWebNoteEventHandler([In] double EntityID, [In] double noteEntryId, [In, MarshalAs(UnmanagedType.BStr)] string webPage, [MarshalAs(UnmanagedType.BStr)] out string sErrors, out bool success);
 
 	[ComVisible(false)]
 	public delegate void _INautilusPopupMenuControlEvents_OnPopupMenuEventHandler([In] double cookie, [In, MarshalAs(UnmanagedType.BStr)] string Tag);

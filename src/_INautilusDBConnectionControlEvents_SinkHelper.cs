@@ -158,9 +158,9 @@ namespace GalneNix {
         /// Notification only; the string goes to the handler unchanged.
         /// </summary>
         public void OnCommitWork(
-                        string value) {
+                        string comments) {
             if ((this.m_OnCommitWorkDelegate != null)) {
-                this.m_OnCommitWorkDelegate(value);
+                this.m_OnCommitWorkDelegate(comments);
                 return;
             }
         }

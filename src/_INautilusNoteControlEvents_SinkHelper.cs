@@ -46,62 +46,63 @@ namespace GalneNix {
         /// </summary>
         public int m_dwCookie;
 
-        public void OnCreateTextNote(double a, double b, string c, string d, ref string e, ref double f) {
+        public void OnCreateTextNote(double EntityID, double recordId, string subject, string text, ref string sErrors, ref double noteEntryId) {
 
 
             // This null check is the only guard, and the field is read twice. A handler cleared on
             // another thread between the check and the call could lead to a null call.
             if ((this.m_OnCreateTextNoteDelegate != null)) {
 
-                // The handler receives e and f as out, so it must assign both and cannot read what
-                // the control passed in. Whatever it assigns goes back to the control through the
-                // ref parameters. With no handler set, e and f go back unchanged.
-                this.m_OnCreateTextNoteDelegate(a, b, c, d, out e, out f);
+                // The handler receives sErrors and noteEntryId as out, so it must assign both and
+                // cannot read what the control passed in. Whatever it assigns goes back to the
+                // control through the ref parameters. With no handler set, sErrors and noteEntryId
+                // go back unchanged.
+                this.m_OnCreateTextNoteDelegate(EntityID, recordId, subject, text, out sErrors, out noteEntryId);
             }
         }
 
-        public void OnCreateWebNote(double a, double b, string c, string d, ref string e, ref double f) {
+        public void OnCreateWebNote(double EntityID, double recordId, string subject, string webPage, ref string sErrors, ref double noteEntryId) {
 
 
             if ((this.m_OnCreateWebNoteDelegate != null)) {
 
-                this.m_OnCreateWebNoteDelegate(a, b, c, d, out e, out f);
+                this.m_OnCreateWebNoteDelegate(EntityID, recordId, subject, webPage, out sErrors, out noteEntryId);
             }
         }
 
-        public void OnCreateRichTextNote(double a, double b, string c, object d, ref string e, ref double f) {
+        public void OnCreateRichTextNote(double EntityID, double recordId, string subject, object details, ref string sErrors, ref double noteEntryId) {
 
 
             if ((this.m_OnCreateRichTextNoteDelegate != null)) {
 
-                this.m_OnCreateRichTextNoteDelegate(a, b, c, d, out e, out f);
+                this.m_OnCreateRichTextNoteDelegate(EntityID, recordId, subject, details, out sErrors, out noteEntryId);
             }
         }
 
-        public void OnCreateOLENote(double a, double b, string c, string d, object e, ref string f, ref double g) {
+        public void OnCreateOLENote(double EntityID, double recordId, string subject, string attachmentFilename, object attachment, ref string sErrors, ref double noteEntryId) {
 
 
             if ((this.m_OnCreateOLENoteDelegate != null)) {
 
-                this.m_OnCreateOLENoteDelegate(a, b, c, d, e, out f, out g);
+                this.m_OnCreateOLENoteDelegate(EntityID, recordId, subject, attachmentFilename, attachment, out sErrors, out noteEntryId);
             }
         }
 
-        public void OnReadTextNote(double a, double b, ref string c, ref string d) {
+        public void OnReadTextNote(double EntityID, double noteEntryId, ref string sErrors, ref string text) {
 
 
             if ((this.m_OnReadTextNoteDelegate != null)) {
 
-                this.m_OnReadTextNoteDelegate(a, b, out c, out d);
+                this.m_OnReadTextNoteDelegate(EntityID, noteEntryId, out sErrors, out text);
             }
         }
 
-        public void OnReadWebNote(double a, double b, ref string c, ref string d) {
+        public void OnReadWebNote(double EntityID, double noteEntryId, ref string sErrors, ref string webPage) {
 
 
             if ((this.m_OnReadWebNoteDelegate != null)) {
 
-                this.m_OnReadWebNoteDelegate(a, b, out c, out d);
+                this.m_OnReadWebNoteDelegate(EntityID, noteEntryId, out sErrors, out webPage);
             }
         }
 
@@ -109,21 +110,21 @@ namespace GalneNix {
         /// Rich-text and embedded-object reads return their content as object, passed through
         /// untouched to and from the handler.
         /// </summary>
-        public void OnReadRichTextNote(double a, double b, ref string c, ref object d) {
+        public void OnReadRichTextNote(double EntityID, double noteEntryId, ref string sErrors, ref object details) {
 
 
             if ((this.m_OnReadRichTextNoteDelegate != null)) {
 
-                this.m_OnReadRichTextNoteDelegate(a, b, out c, out d);
+                this.m_OnReadRichTextNoteDelegate(EntityID, noteEntryId, out sErrors, out details);
             }
         }
 
-        public void OnReadOLENote(double a, double b, ref string c, ref object d) {
+        public void OnReadOLENote(double EntityID, double noteEntryId, ref string sErrors, ref object attachment) {
 
 
             if ((this.m_OnReadOLENoteDelegate != null)) {
 
-                this.m_OnReadOLENoteDelegate(a, b, out c, out d);
+                this.m_OnReadOLENoteDelegate(EntityID, noteEntryId, out sErrors, out attachment);
             }
         }
 
@@ -131,48 +132,48 @@ namespace GalneNix {
         /// Update and delete events hand back a string and a bool; only the shown code's ref-to-out
         /// passing applies, and any meaning of the bool is left to the handler.
         /// </summary>
-        public void OnUpdateTextNote(double a, double b, string c, ref string d, ref bool e) {
+        public void OnUpdateTextNote(double EntityID, double noteEntryId, string text, ref string sErrors, ref bool success) {
 
 
             if ((this.m_OnUpdateTextNoteDelegate != null)) {
 
-                this.m_OnUpdateTextNoteDelegate(a, b, c, out d, out e);
+                this.m_OnUpdateTextNoteDelegate(EntityID, noteEntryId, text, out sErrors, out success);
             }
         }
 
-        public void OnUpdateWebNote(double a, double b, string c, ref string d, ref bool e) {
+        public void OnUpdateWebNote(double EntityID, double noteEntryId, string webPage, ref string sErrors, ref bool success) {
 
 
             if ((this.m_OnUpdateWebNoteDelegate != null)) {
 
-                this.m_OnUpdateWebNoteDelegate(a, b, c, out d, out e);
+                this.m_OnUpdateWebNoteDelegate(EntityID, noteEntryId, webPage, out sErrors, out success);
             }
         }
 
-        public void OnUpdateRichTextNote(double a, double b, object c, ref string d, ref bool e) {
+        public void OnUpdateRichTextNote(double EntityID, double noteEntryId, object details, ref string sErrors, ref bool success) {
 
 
             if ((this.m_OnUpdateRichTextNoteDelegate != null)) {
 
-                this.m_OnUpdateRichTextNoteDelegate(a, b, c, out d, out e);
+                this.m_OnUpdateRichTextNoteDelegate(EntityID, noteEntryId, details, out sErrors, out success);
             }
         }
 
-        public void OnUpdateOLENote(double a, double b, string c, object d, ref string e, ref bool f) {
+        public void OnUpdateOLENote(double EntityID, double noteEntryId, string attachmentFilename, object attachment, ref string sErrors, ref bool success) {
 
 
             if ((this.m_OnUpdateOLENoteDelegate != null)) {
 
-                this.m_OnUpdateOLENoteDelegate(a, b, c, d, out e, out f);
+                this.m_OnUpdateOLENoteDelegate(EntityID, noteEntryId, attachmentFilename, attachment, out sErrors, out success);
             }
         }
 
-        public void OnDeleteNote(double a, double b, ref string c, ref bool d) {
+        public void OnDeleteNote(double EntityID, double noteEntryId, ref string sErrors, ref bool success) {
 
 
             if ((this.m_OnDeleteNoteDelegate != null)) {
 
-                this.m_OnDeleteNoteDelegate(a, b, out c, out d);
+                this.m_OnDeleteNoteDelegate(EntityID, noteEntryId, out sErrors, out success);
             }
         }
 

@@ -10,7 +10,7 @@ namespace GalneNix
     /// </summary>
     [ComImport()]
     [Guid("3C1160F9-2645-40FE-A6CD-F351ADC5DB64")]
-    [TypeLibType(4176)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusSystemControl
     {
         
@@ -29,7 +29,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("C160FA2A-FB1A-4146-96D9-E5BDBE0E8209")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusUser
     {
         
@@ -67,7 +67,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("15E6DABF-C2C0-47AD-A82E-098206BE5C9D")]
-    [TypeLibType(4176)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusUserControl
     {
         
@@ -151,7 +151,7 @@ namespace GalneNix
     [ComImport()]
     [Guid("57E486D3-B40C-4B99-AEC7-0A13CD07C41B")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class NautilusCallbackClass : INautilusCallback, NautilusCallback, INautilusCallbackEx
     {
         
@@ -179,7 +179,7 @@ namespace GalneNix
     [Guid("772E3556-46A1-47F7-A429-4D6C9A16D5FD")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("GalneNix._INautilusCallbackControlEvents\0\0")]
-    [TypeLibType(18)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden)]
     public class NautilusCallbackControlClass : INautilusCallbackControl, NautilusCallbackControl, _INautilusCallbackControlEvents_Event
     {
         
@@ -203,7 +203,7 @@ namespace GalneNix
     [ComImport()]
     [Guid("1AB73FBD-0BB2-4D62-89AE-BBA4A1D3DB55")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class NautilusConfigClass : INautilusConfig, NautilusConfig
     {
         
@@ -233,7 +233,7 @@ namespace GalneNix
     [Guid("3AB9FA90-F196-4895-9435-38E1451A901A")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("GalneNix._INautilusConfigControlEvents\0\0")]
-    [TypeLibType(18)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden)]
     public class NautilusConfigControlClass : INautilusConfigControl, NautilusConfigControl, _INautilusConfigControlEvents_Event
     {
         
@@ -259,7 +259,7 @@ namespace GalneNix
     [ComImport()]
     [Guid("11F682F7-A110-44D1-8899-E6A0E17AC90B")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class NautilusDBConnectionClass : INautilusDBConnection, NautilusDBConnection, INautilusDBConnectionUpdate
     {
         
@@ -347,7 +347,7 @@ namespace GalneNix
     [Guid("44438B17-566C-4745-88B5-3CDA3655B502")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("GalneNix._INautilusDBConnectionControlEvents\0\0")]
-    [TypeLibType(18)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden)]
     public class NautilusDBConnectionControlClass : INautilusDBConnectionControl, NautilusDBConnectionControl, _INautilusDBConnectionControlEvents_Event
     {
         
@@ -391,7 +391,7 @@ namespace GalneNix
     [ComImport()]
     [Guid("1D5C75EF-C9BC-4B42-A73B-590AA92FC894")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class NautilusExplorerClass : INautilusExplorer, NautilusExplorer
     {
         
@@ -458,7 +458,7 @@ namespace GalneNix
     [Guid("8FF6B8F7-FDEB-4CDE-8F70-F391566636E2")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("GalneNix._INautilusExplorerControlEvents\0\0")]
-    [TypeLibType(18)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden)]
     public class NautilusExplorerControlClass : INautilusExplorerControl, NautilusExplorerControl, _INautilusExplorerControlEvents_Event
     {
         
@@ -492,7 +492,7 @@ namespace GalneNix
     [ComImport()]
     [Guid("20DDAAFC-FBDA-4689-A7B4-85D76925573B")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class NautilusFilterClass : INautilusFilter, NautilusFilter
     {
         
@@ -515,7 +515,7 @@ namespace GalneNix
     [Guid("5CC19A2D-4AE0-4D05-9FB4-06C929DE22A6")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("GalneNix._INautilusFilterControlEvents\0\0")]
-    [TypeLibType(18)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden)]
     public class NautilusFilterControlClass : INautilusFilterControl, NautilusFilterControl, _INautilusFilterControlEvents_Event
     {
         
@@ -535,7 +535,7 @@ namespace GalneNix
     [ComImport()]
     [Guid("0A52630E-A2DB-4847-AEFB-35FC0D46227F")]
     [ClassInterface(ClassInterfaceType.None)]
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class NautilusImageListClass : INautilusImageList, NautilusImageList
     {
         

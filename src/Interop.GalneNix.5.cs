@@ -918,11 +918,11 @@ namespace GalneNix
 namespace GalneNix
 {
     /// <summary>
-    /// Outgoing event interface. TypeLibType 16 is the FHidden flag of TypeLibTypeFlags. Its Guid is
-    /// the interface id that the event provider looks up, and the host calls its members by DispId.
+    /// Outgoing event interface, hidden in type library listings. Its Guid is the interface id that
+    /// the event provider looks up, and the host calls its members by DispId.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.Guid("8726DECB-DE78-4271-9AF7-A8399E7856D1")]
     [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusImageListControlEvents
@@ -948,7 +948,7 @@ namespace GalneNix
     /// Event interface for the licensing control.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.Guid("52851F2D-BFF3-4F46-A9E2-17E639BD47AA")]
     [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusLicensingControlEvents
@@ -966,7 +966,7 @@ namespace GalneNix
     /// Event interface for the metrics control.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.Guid("4FC78ED7-C764-11D3-B3C5-00600857E60B")]
     [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusMetricsControlEvents
@@ -980,7 +980,7 @@ namespace GalneNix
     /// Event interface for the notes control.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.Guid("13081F46-ADBE-48A8-A1CF-F3AB8FB40490")]
     [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusNoteControlEvents
@@ -1042,7 +1042,7 @@ namespace GalneNix
     /// Event interface for the popup menu control.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.Guid("3A01975E-F049-4C16-A5C4-80B42EB31645")]
     [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusPopupMenuControlEvents
@@ -1068,7 +1068,7 @@ namespace GalneNix
     /// Event interface for the XML control.
     /// </summary>
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.TypeLibType(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.Guid("4C249975-C4DF-11D3-B3C5-00600857E60B")]
     [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _INautilusProcessXMLControlEvents

@@ -10,7 +10,7 @@ namespace GalneNix
     /// </summary>
     [ComImport()]
     [Guid("F7860004-9D87-4DAA-BFD8-7047D825F244")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusCallbackEx
     {
         
@@ -20,7 +20,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("FC0146DD-D4D4-4EFF-9BF7-0B7569EA2487")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusConfig
     {
         
@@ -48,7 +48,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("30839F56-0ED1-47FE-BF16-FFA872A053B0")]
-    [TypeLibType(4176)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusConfigControl
     {
         
@@ -63,7 +63,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("E5D8765A-90A2-4502-90A3-C3F7D214EFC8")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusDBConnection
     {
         
@@ -127,7 +127,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("6D658F69-4974-409C-B3F1-17D6647776A7")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusDBConnectionUpdate
     {
         
@@ -140,7 +140,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("B0C8547C-2927-4F11-9C29-16EDBFFE128C")]
-    [TypeLibType(4176)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusDBConnectionControl
     {
         
@@ -155,7 +155,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("0265A0FC-AE62-4084-8863-D0732354815A")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusExplorer
     {
         
@@ -201,7 +201,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("2BEB43E1-9551-48A8-91F5-2FF07161DFE3")]
-    [TypeLibType(4176)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusExplorerControl
     {
         
@@ -216,7 +216,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("9CD5A667-E7C4-4F6E-B59C-EC7DD5576836")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusFilter
     {
         
@@ -233,7 +233,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("9B727D8C-C448-424F-8C46-8D8793FB2B96")]
-    [TypeLibType(4176)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusFilterControl
     {
         
@@ -248,7 +248,7 @@ namespace GalneNix
     
     [ComImport()]
     [Guid("57ED87AF-01E8-4C0A-9C45-05D7A952DD62")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface INautilusImageList
     {
         

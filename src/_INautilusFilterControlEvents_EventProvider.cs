@@ -8,7 +8,7 @@ namespace GalneNix {
 /// ClassInterfaceType.None exposes only the implemented event interface to COM. FHidden keeps the
 /// type out of type-library browsers.
 /// </summary>
-[TypeLibType(((short)(TypeLibTypeFlags.FHidden))), ClassInterface(ClassInterfaceType.None)]
+[TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
 public sealed class _INautilusFilterControlEvents_SinkHelper : _INautilusFilterControlEvents
 {
     /// <summary>

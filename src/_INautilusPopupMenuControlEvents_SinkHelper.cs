@@ -4,7 +4,7 @@ namespace GalneNix {
 /// <summary>
 /// Only the popup-menu event interface is visible to COM, and the type is hidden from browsers.
 /// </summary>
-[TypeLibType(((short)(TypeLibTypeFlags.FHidden))), ClassInterface(ClassInterfaceType.None)]
+[TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
 public sealed class _INautilusPopupMenuControlEvents_SinkHelper : _INautilusPopupMenuControlEvents
 {
     public _INautilusPopupMenuControlEvents_OnPopupMenuEventHandler m_OnPopupMenuDelegate = null;

@@ -89,9 +89,9 @@ namespace GalneNix
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp;
-            System.Guid CLSID_SINK;
-            CLSID_SINK = new System.Guid(new byte[] {
+            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
+            System.Guid eventId;
+            eventId = new System.Guid(new byte[] {
                                     114, 
                                     248, 
                                     194, 
@@ -110,15 +110,15 @@ namespace GalneNix
                                     14});
             // This looks up the connection point for the sink dispinterface by its interface id.
             // It fails if the container does not expose that interface.
-            m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_SINK, out tmp);
-            m_ConnectionPoint = tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out connectionPoint);
+            m_ConnectionPoint = connectionPoint;
             // A fresh list is needed each time, because the last remove sets it to null.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
         public void add_OnOpenExtensionWindow(_INautilusCallbackControlEvents_OnOpenExtensionWindowEventHandler handler)
         {
-            _INautilusCallbackControlEvents_SinkHelper SinkHelper;
+            _INautilusCallbackControlEvents_SinkHelper sinkHelper;
             int dwCookie;
             // Adds and removes for all four events share this lock, because they share one list
             // and one connection point. The lock does not cover incoming callbacks.
@@ -129,17 +129,17 @@ namespace GalneNix
                 // after the last remove released it.
                 if (m_ConnectionPoint == null)
                     Init();
-                SinkHelper = new _INautilusCallbackControlEvents_SinkHelper();
+                sinkHelper = new _INautilusCallbackControlEvents_SinkHelper();
                 dwCookie = 0;
                 // Advise runs before the delegate is stored, so a callback arriving between these
                 // lines finds a null delegate and is dropped. If Advise throws, the helper never
                 // reaches the list and no cookie is kept.
-                m_ConnectionPoint.Advise(SinkHelper, out dwCookie);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
                 // Unadvise accepts only this cookie, so it must be stored on the same helper that
                 // was advised.
-                SinkHelper.m_dwCookie = dwCookie;
-                SinkHelper.m_OnOpenExtensionWindowDelegate = handler;
-                m_aEventSinkHelpers.Add(SinkHelper);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_OnOpenExtensionWindowDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -159,16 +159,16 @@ namespace GalneNix
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        _INautilusCallbackControlEvents_SinkHelper SinkHelper = (_INautilusCallbackControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        _INautilusCallbackControlEvents_SinkHelper sinkHelper = (_INautilusCallbackControlEvents_SinkHelper)m_aEventSinkHelpers[i];
                         // Delegate Equals matches the same method on the same target, so a new
                         // delegate built from the same method still finds the helper.
-                        if ((SinkHelper.m_OnOpenExtensionWindowDelegate != null) && (SinkHelper.m_OnOpenExtensionWindowDelegate.Equals(handler)))
+                        if ((sinkHelper.m_OnOpenExtensionWindowDelegate != null) && (sinkHelper.m_OnOpenExtensionWindowDelegate.Equals(handler)))
                         {
                             // The helper leaves the list before Unadvise runs. If Unadvise throws,
                             // the helper is already gone and its cookie is not kept for another
                             // try.
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count was read before RemoveAt, so count <= 1 means the list is now
                             // empty across all four events, not just this one. Only then is the
                             // connection point released and the list dropped, and the next add
@@ -195,19 +195,19 @@ namespace GalneNix
 
         public void add_OnOpenPropertySheet(_INautilusCallbackControlEvents_OnOpenPropertySheetEventHandler handler)
         {
-            _INautilusCallbackControlEvents_SinkHelper SinkHelper;
+            _INautilusCallbackControlEvents_SinkHelper sinkHelper;
             int dwCookie;
             System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                SinkHelper = new _INautilusCallbackControlEvents_SinkHelper();
+                sinkHelper = new _INautilusCallbackControlEvents_SinkHelper();
                 dwCookie = 0;
-                m_ConnectionPoint.Advise(SinkHelper, out dwCookie);
-                SinkHelper.m_dwCookie = dwCookie;
-                SinkHelper.m_OnOpenPropertySheetDelegate = handler;
-                m_aEventSinkHelpers.Add(SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_OnOpenPropertySheetDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -225,11 +225,11 @@ namespace GalneNix
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        _INautilusCallbackControlEvents_SinkHelper SinkHelper = (_INautilusCallbackControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if ((SinkHelper.m_OnOpenPropertySheetDelegate != null) && (SinkHelper.m_OnOpenPropertySheetDelegate.Equals(handler)))
+                        _INautilusCallbackControlEvents_SinkHelper sinkHelper = (_INautilusCallbackControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if ((sinkHelper.m_OnOpenPropertySheetDelegate != null) && (sinkHelper.m_OnOpenPropertySheetDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -249,19 +249,19 @@ namespace GalneNix
 
         public void add_OnOpenExplorerWindow(_INautilusCallbackControlEvents_OnOpenExplorerWindowEventHandler handler)
         {
-            _INautilusCallbackControlEvents_SinkHelper SinkHelper;
+            _INautilusCallbackControlEvents_SinkHelper sinkHelper;
             int dwCookie;
             System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                SinkHelper = new _INautilusCallbackControlEvents_SinkHelper();
+                sinkHelper = new _INautilusCallbackControlEvents_SinkHelper();
                 dwCookie = 0;
-                m_ConnectionPoint.Advise(SinkHelper, out dwCookie);
-                SinkHelper.m_dwCookie = dwCookie;
-                SinkHelper.m_OnOpenExplorerWindowDelegate = handler;
-                m_aEventSinkHelpers.Add(SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_OnOpenExplorerWindowDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -279,11 +279,11 @@ namespace GalneNix
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        _INautilusCallbackControlEvents_SinkHelper SinkHelper = (_INautilusCallbackControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if ((SinkHelper.m_OnOpenExplorerWindowDelegate != null) && (SinkHelper.m_OnOpenExplorerWindowDelegate.Equals(handler)))
+                        _INautilusCallbackControlEvents_SinkHelper sinkHelper = (_INautilusCallbackControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if ((sinkHelper.m_OnOpenExplorerWindowDelegate != null) && (sinkHelper.m_OnOpenExplorerWindowDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -303,19 +303,19 @@ namespace GalneNix
 
         public void add_OnOpenPlateEditorWindow(_INautilusCallbackControlEvents_OnOpenPlateEditorWindowEventHandler handler)
         {
-            _INautilusCallbackControlEvents_SinkHelper SinkHelper;
+            _INautilusCallbackControlEvents_SinkHelper sinkHelper;
             int dwCookie;
             System.Threading.Monitor.Enter(this);
             try
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                SinkHelper = new _INautilusCallbackControlEvents_SinkHelper();
+                sinkHelper = new _INautilusCallbackControlEvents_SinkHelper();
                 dwCookie = 0;
-                m_ConnectionPoint.Advise(SinkHelper, out dwCookie);
-                SinkHelper.m_dwCookie = dwCookie;
-                SinkHelper.m_OnOpenPlateEditorWindowDelegate = handler;
-                m_aEventSinkHelpers.Add(SinkHelper);
+                m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_OnOpenPlateEditorWindowDelegate = handler;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {
@@ -333,11 +333,11 @@ namespace GalneNix
                     int count = m_aEventSinkHelpers.Count;
                     for (int i = 0; i < count; i++)
                     {
-                        _INautilusCallbackControlEvents_SinkHelper SinkHelper = (_INautilusCallbackControlEvents_SinkHelper)m_aEventSinkHelpers[i];
-                        if ((SinkHelper.m_OnOpenPlateEditorWindowDelegate != null) && (SinkHelper.m_OnOpenPlateEditorWindowDelegate.Equals(handler)))
+                        _INautilusCallbackControlEvents_SinkHelper sinkHelper = (_INautilusCallbackControlEvents_SinkHelper)m_aEventSinkHelpers[i];
+                        if ((sinkHelper.m_OnOpenPlateEditorWindowDelegate != null) && (sinkHelper.m_OnOpenPlateEditorWindowDelegate.Equals(handler)))
                         {
                             m_aEventSinkHelpers.RemoveAt(i);
-                            m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);

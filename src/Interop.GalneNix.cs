@@ -56,7 +56,7 @@ namespace GalneNix
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
             // Interface ID of the event interface to look up in the container, given in
             // Guid(byte[]) order.
-            System.Guid tmpGuid = new System.Guid(new byte[] {
+            System.Guid eventId = new System.Guid(new byte[] {
                         215,
                         142,
                         199,
@@ -75,7 +75,7 @@ namespace GalneNix
                         11});
             // A failing lookup surfaces as an exception before m_ConnectionPoint is assigned, so
             // the field stays null and the next add retries Init.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out pConnectionPoint);
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out pConnectionPoint);
             m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
             // Init runs only while m_ConnectionPoint is null. In this class that is before the
             // first add and after the last remove, when the list is null as well.
@@ -326,7 +326,7 @@ namespace GalneNix
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pConnectionPoint = null;
-            System.Guid tmpGuid = new System.Guid(new byte[] {
+            System.Guid eventId = new System.Guid(new byte[] {
                         97,
                         44,
                         189,
@@ -343,7 +343,7 @@ namespace GalneNix
                         134,
                         114,
                         37});
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out pConnectionPoint);
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out pConnectionPoint);
             m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }

@@ -17,11 +17,11 @@ namespace GalneNix {
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            System.Guid g;
+            System.Guid eventId;
             // The Guid(byte[]) constructor reads the first three fields of these 16 bytes in
             // little-endian order. The resulting Guid names the outgoing interface whose
             // connection point is requested from the container.
-            g = new System.Guid(new byte[] {
+            eventId = new System.Guid(new byte[] {
                                               0x2d,
                                               0x1f,
                                               0x85,
@@ -40,7 +40,7 @@ namespace GalneNix {
                                               0xaa});
             // A failing HRESULT from FindConnectionPoint surfaces as an exception.
             // m_ConnectionPoint then stays null, so the next add tries the lookup again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out pCP);
             m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -85,7 +85,7 @@ namespace GalneNix {
         }
         public void remove_OnCheckOut(_INautilusLicensingControlEvents_OnCheckOutEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusLicensingControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -96,9 +96,9 @@ namespace GalneNix {
                 // either state does nothing, and so does removing a handler that was never added.
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -114,12 +114,12 @@ namespace GalneNix {
                                 // helper again.
                                 m_aEventSinkHelpers.RemoveAt(iIndex);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                // iEventCookie still holds the count taken before RemoveAt, so a
-                                // value of 1 means the helper just removed was the last one in the
+                                // count still holds the size taken before RemoveAt, so a value
+                                // of 1 means the helper just removed was the last one in the
                                 // list. Only then is the connection point released and the list
                                 // set to null. The next add then finds m_ConnectionPoint null and
                                 // runs Init again.
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -132,7 +132,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }
@@ -179,7 +179,7 @@ namespace GalneNix {
         /// </summary>
         public void remove_OnCheckIn(_INautilusLicensingControlEvents_OnCheckInEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusLicensingControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -188,9 +188,9 @@ namespace GalneNix {
                 System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -202,7 +202,7 @@ namespace GalneNix {
                                 // OnCheckOut and OnCheckIn helpers share one list. The connection
                                 // point is released only when the removed helper was the last one
                                 // of either kind.
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -212,7 +212,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }
@@ -409,10 +409,10 @@ namespace GalneNix {
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            System.Guid g;
+            System.Guid eventId;
             // Read by the Guid(byte[]) constructor as for the licensing provider. This Guid names
             // the process-XML outgoing interface.
-            g = new System.Guid(new byte[] {
+            eventId = new System.Guid(new byte[] {
                                               0x75,
                                               0x99,
                                               0x24,
@@ -431,7 +431,7 @@ namespace GalneNix {
                                               0xb});
             // A failure here throws and leaves m_ConnectionPoint null, so the next add retries the
             // lookup.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out pCP);
             m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -472,7 +472,7 @@ namespace GalneNix {
         /// </summary>
         public void remove_OnProcessXML(_INautilusProcessXMLControlEvents_OnProcessXMLEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusProcessXMLControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -481,9 +481,9 @@ namespace GalneNix {
                 System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -496,7 +496,7 @@ namespace GalneNix {
                                 // the count here covers every event's helpers. The connection
                                 // point is released only when the last handler of any event is
                                 // removed, not when the last OnProcessXML handler goes.
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -508,7 +508,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }
@@ -556,7 +556,7 @@ namespace GalneNix {
         /// </summary>
         public void remove_OnProcessXMLFile(_INautilusProcessXMLControlEvents_OnProcessXMLFileEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusProcessXMLControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -565,9 +565,9 @@ namespace GalneNix {
                 System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -576,7 +576,7 @@ namespace GalneNix {
                             {
                                 m_aEventSinkHelpers.RemoveAt(iIndex);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -586,7 +586,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }
@@ -633,7 +633,7 @@ namespace GalneNix {
         /// </summary>
         public void remove_OnProcessXMLWithResponse(_INautilusProcessXMLControlEvents_OnProcessXMLWithResponseEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusProcessXMLControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -642,9 +642,9 @@ namespace GalneNix {
                 System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -653,7 +653,7 @@ namespace GalneNix {
                             {
                                 m_aEventSinkHelpers.RemoveAt(iIndex);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -663,7 +663,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }
@@ -710,7 +710,7 @@ namespace GalneNix {
         /// </summary>
         public void remove_OnProcessXMLFileWithResponse(_INautilusProcessXMLControlEvents_OnProcessXMLFileWithResponseEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusProcessXMLControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -719,9 +719,9 @@ namespace GalneNix {
                 System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -730,7 +730,7 @@ namespace GalneNix {
                             {
                                 m_aEventSinkHelpers.RemoveAt(iIndex);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -740,7 +740,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }
@@ -787,7 +787,7 @@ namespace GalneNix {
         /// </summary>
         public void remove_OnSetImportOption(_INautilusProcessXMLControlEvents_OnSetImportOptionEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusProcessXMLControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -796,9 +796,9 @@ namespace GalneNix {
                 System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -807,7 +807,7 @@ namespace GalneNix {
                             {
                                 m_aEventSinkHelpers.RemoveAt(iIndex);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -817,7 +817,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }
@@ -864,7 +864,7 @@ namespace GalneNix {
         /// </summary>
         public void remove_OnResetImportOptions(_INautilusProcessXMLControlEvents_OnResetImportOptionsEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusProcessXMLControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -873,9 +873,9 @@ namespace GalneNix {
                 System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -884,7 +884,7 @@ namespace GalneNix {
                             {
                                 m_aEventSinkHelpers.RemoveAt(iIndex);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -894,7 +894,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }
@@ -941,7 +941,7 @@ namespace GalneNix {
         /// </summary>
         public void remove_OnProcessXMLCacheResponse(_INautilusProcessXMLControlEvents_OnProcessXMLCacheResponseEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusProcessXMLControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -950,9 +950,9 @@ namespace GalneNix {
                 System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -961,7 +961,7 @@ namespace GalneNix {
                             {
                                 m_aEventSinkHelpers.RemoveAt(iIndex);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -971,7 +971,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }
@@ -1018,7 +1018,7 @@ namespace GalneNix {
         /// </summary>
         public void remove_OnGetXMLResponse(_INautilusProcessXMLControlEvents_OnGetXMLResponseEventHandler h)
         {
-            int iEventCookie;
+            int count;
             int iIndex;
             _INautilusProcessXMLControlEvents_SinkHelper helper;
             bool lockTaken = false;
@@ -1027,9 +1027,9 @@ namespace GalneNix {
                 System.Threading.Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
-                    iEventCookie = m_aEventSinkHelpers.Count;
+                    count = m_aEventSinkHelpers.Count;
                     iIndex = 0;
-                    if (0 < iEventCookie)
+                    if (0 < count)
                     {
                         do
                         {
@@ -1038,7 +1038,7 @@ namespace GalneNix {
                             {
                                 m_aEventSinkHelpers.RemoveAt(iIndex);
                                 m_ConnectionPoint.Unadvise(helper.m_dwCookie);
-                                if (iEventCookie <= 1)
+                                if (count <= 1)
                                 {
                                     System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
                                     m_ConnectionPoint = null;
@@ -1048,7 +1048,7 @@ namespace GalneNix {
                             }
                             iIndex++;
                         } 
-                        while (iIndex < iEventCookie);
+                        while (iIndex < count);
                     }
                 }
             }

@@ -71,19 +71,19 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
 				// Advise happens before the helper enters the list. If the control rejects the
 				// sink, the exception leaves no helper that a remove_ method would later try to
 				// unadvise.
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				// The cookie is the only handle Unadvise accepts, and without it this registration
 				// could not be undone.
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_dwCookie = pdwCookie;
 				// The helper is new, so its delegate is null and Combine returns handler itself.
 				// Each helper therefore carries exactly one handler.
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetUsernameDelegate = (_INautilusDBConnectionControlEvents_OnGetUsernameEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetUsernameDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				sinkHelper.m_OnGetUsernameDelegate = (_INautilusDBConnectionControlEvents_OnGetUsernameEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetUsernameDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -103,7 +103,7 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				// Nothing has been subscribed since construction or since the last removal.
 				if (m_aEventSinkHelpers == null)
@@ -113,17 +113,17 @@ namespace GalneNix
 				// count is read before RemoveAt and the loop breaks right after a removal, so the
 				// shrinking list is never indexed past its end.
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 					// Helpers created for other events have a null OnGetUsername delegate and are
 					// skipped, so removing one event's handler never detaches another event's
 					// sink.
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetUsernameDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetUsernameDelegate.Equals(handler))
+					if (sinkHelper.m_OnGetUsernameDelegate != null && sinkHelper.m_OnGetUsernameDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						// count was measured before RemoveAt, so count <= 1 means the list is now
 						// empty. For example, count 1 minus one removal leaves zero. The
 						// connection point is then released and both fields are nulled, and the
@@ -136,7 +136,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -162,12 +162,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetPasswordDelegate = (_INautilusDBConnectionControlEvents_OnGetPasswordEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetPasswordDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetPasswordDelegate = (_INautilusDBConnectionControlEvents_OnGetPasswordEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetPasswordDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -187,21 +187,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetPasswordDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetPasswordDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetPasswordDelegate != null && sinkHelper.m_OnGetPasswordDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -210,7 +210,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -235,12 +235,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerNameDelegate = (_INautilusDBConnectionControlEvents_OnGetServerNameEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerNameDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetServerNameDelegate = (_INautilusDBConnectionControlEvents_OnGetServerNameEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerNameDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -259,21 +259,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerNameDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerNameDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetServerNameDelegate != null && sinkHelper.m_OnGetServerNameDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -282,7 +282,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -307,12 +307,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerTypeDelegate = (_INautilusDBConnectionControlEvents_OnGetServerTypeEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerTypeDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetServerTypeDelegate = (_INautilusDBConnectionControlEvents_OnGetServerTypeEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerTypeDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -332,21 +332,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerTypeDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerTypeDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetServerTypeDelegate != null && sinkHelper.m_OnGetServerTypeDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -355,7 +355,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -380,12 +380,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerDetailsDelegate = (_INautilusDBConnectionControlEvents_OnGetServerDetailsEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerDetailsDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetServerDetailsDelegate = (_INautilusDBConnectionControlEvents_OnGetServerDetailsEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerDetailsDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -404,21 +404,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerDetailsDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerDetailsDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetServerDetailsDelegate != null && sinkHelper.m_OnGetServerDetailsDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -427,7 +427,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -452,12 +452,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerExtraDelegate = (_INautilusDBConnectionControlEvents_OnGetServerExtraEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerExtraDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetServerExtraDelegate = (_INautilusDBConnectionControlEvents_OnGetServerExtraEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerExtraDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -477,21 +477,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerExtraDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerExtraDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetServerExtraDelegate != null && sinkHelper.m_OnGetServerExtraDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -500,7 +500,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -525,12 +525,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerIsProxyDelegate = (_INautilusDBConnectionControlEvents_OnGetServerIsProxyEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerIsProxyDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetServerIsProxyDelegate = (_INautilusDBConnectionControlEvents_OnGetServerIsProxyEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerIsProxyDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -550,21 +550,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerIsProxyDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetServerIsProxyDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetServerIsProxyDelegate != null && sinkHelper.m_OnGetServerIsProxyDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -573,7 +573,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -598,12 +598,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetSessionIdDelegate = (_INautilusDBConnectionControlEvents_OnGetSessionIdEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetSessionIdDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetSessionIdDelegate = (_INautilusDBConnectionControlEvents_OnGetSessionIdEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetSessionIdDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -623,21 +623,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetSessionIdDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetSessionIdDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetSessionIdDelegate != null && sinkHelper.m_OnGetSessionIdDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -646,7 +646,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -671,12 +671,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetTableHasChangedDelegate = (_INautilusDBConnectionControlEvents_OnGetTableHasChangedEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetTableHasChangedDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetTableHasChangedDelegate = (_INautilusDBConnectionControlEvents_OnGetTableHasChangedEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetTableHasChangedDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -696,21 +696,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetTableHasChangedDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetTableHasChangedDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetTableHasChangedDelegate != null && sinkHelper.m_OnGetTableHasChangedDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -719,7 +719,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -744,12 +744,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetADOConnectionStringDelegate = (_INautilusDBConnectionControlEvents_OnGetADOConnectionStringEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetADOConnectionStringDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetADOConnectionStringDelegate = (_INautilusDBConnectionControlEvents_OnGetADOConnectionStringEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetADOConnectionStringDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -769,21 +769,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetADOConnectionStringDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetADOConnectionStringDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetADOConnectionStringDelegate != null && sinkHelper.m_OnGetADOConnectionStringDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -792,7 +792,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -817,12 +817,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnAddTableDelegate = (_INautilusDBConnectionControlEvents_OnAddTableEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnAddTableDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnAddTableDelegate = (_INautilusDBConnectionControlEvents_OnAddTableEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnAddTableDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -842,21 +842,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnAddTableDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnAddTableDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnAddTableDelegate != null && sinkHelper.m_OnAddTableDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -865,7 +865,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -890,12 +890,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnCommitWorkDelegate = (_INautilusDBConnectionControlEvents_OnCommitWorkEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnCommitWorkDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnCommitWorkDelegate = (_INautilusDBConnectionControlEvents_OnCommitWorkEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnCommitWorkDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -915,21 +915,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnCommitWorkDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnCommitWorkDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnCommitWorkDelegate != null && sinkHelper.m_OnCommitWorkDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -938,7 +938,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -963,12 +963,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetLimsUserPwdDelegate = (_INautilusDBConnectionControlEvents_OnGetLimsUserPwdEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetLimsUserPwdDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnGetLimsUserPwdDelegate = (_INautilusDBConnectionControlEvents_OnGetLimsUserPwdEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetLimsUserPwdDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -988,21 +988,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnGetLimsUserPwdDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnGetLimsUserPwdDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnGetLimsUserPwdDelegate != null && sinkHelper.m_OnGetLimsUserPwdDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1011,7 +1011,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally
@@ -1036,12 +1036,12 @@ namespace GalneNix
 				{
 					Init();
 				}
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = new _INautilusDBConnectionControlEvents_SinkHelper();
 				int pdwCookie = default(int);
-				m_ConnectionPoint.Advise(_INautilusDBConnectionControlEvents_SinkHelper, out pdwCookie);
-				_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie = pdwCookie;
-				_INautilusDBConnectionControlEvents_SinkHelper.m_OnCheckUserPasswordDelegate = (_INautilusDBConnectionControlEvents_OnCheckUserPasswordEventHandler)Delegate.Combine((Delegate)_INautilusDBConnectionControlEvents_SinkHelper.m_OnCheckUserPasswordDelegate, (Delegate)handler);
-				m_aEventSinkHelpers.Add(_INautilusDBConnectionControlEvents_SinkHelper);
+				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
+				sinkHelper.m_dwCookie = pdwCookie;
+				sinkHelper.m_OnCheckUserPasswordDelegate = (_INautilusDBConnectionControlEvents_OnCheckUserPasswordEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnCheckUserPasswordDelegate, (Delegate)handler);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
@@ -1061,21 +1061,21 @@ namespace GalneNix
 			bool lockTaken = false;
 			try
 			{
-				_INautilusDBConnectionControlEvents_SinkHelper _INautilusDBConnectionControlEvents_SinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
+				_INautilusDBConnectionControlEvents_SinkHelper sinkHelper = default(_INautilusDBConnectionControlEvents_SinkHelper);
 				Monitor.Enter(this, ref lockTaken);
 				if (m_aEventSinkHelpers == null)
 				{
 					return;
 				}
 				int count = m_aEventSinkHelpers.Count;
-				int num = 0;
-				while (num < count)
+				int index = 0;
+				while (index < count)
 				{
-					_INautilusDBConnectionControlEvents_SinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[num];
-					if (_INautilusDBConnectionControlEvents_SinkHelper.m_OnCheckUserPasswordDelegate != null && _INautilusDBConnectionControlEvents_SinkHelper.m_OnCheckUserPasswordDelegate.Equals(handler))
+					sinkHelper = (_INautilusDBConnectionControlEvents_SinkHelper)m_aEventSinkHelpers[index];
+					if (sinkHelper.m_OnCheckUserPasswordDelegate != null && sinkHelper.m_OnCheckUserPasswordDelegate.Equals(handler))
 					{
-						m_aEventSinkHelpers.RemoveAt(num);
-						m_ConnectionPoint.Unadvise(_INautilusDBConnectionControlEvents_SinkHelper.m_dwCookie);
+						m_aEventSinkHelpers.RemoveAt(index);
+						m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 						if (count <= 1)
 						{
 							Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -1084,7 +1084,7 @@ namespace GalneNix
 						}
 						break;
 					}
-					num++;
+					index++;
 				}
 			}
 			finally

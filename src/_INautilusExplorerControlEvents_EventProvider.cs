@@ -54,12 +54,12 @@ namespace GalneNix
             int cookie;
             // Monitor.Enter sets this to true only once the lock is held, so the finally block
             // never exits a lock that was not taken.
-            var dwCookie = default(bool);
+            var lockTaken = default(bool);
             try
             {
                 // All add and remove calls serialize on the provider instance. This keeps the
                 // helper list and the connection point consistent with each other.
-                Monitor.Enter(this, ref dwCookie);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_ConnectionPoint == null)
                 {
                     Init();
@@ -80,7 +80,7 @@ namespace GalneNix
             }
             finally
             {
-                if (dwCookie)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -95,28 +95,28 @@ namespace GalneNix
         public void remove_OnGetDisplayColumns(_INautilusExplorerControlEvents_OnGetDisplayColumnsEventHandler eventSink)
         {
             _INautilusExplorerControlEvents_SinkHelper eventSinkHelper;
-            var dwCookie4 = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie4);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
                     // Count is read before any removal; the last-helper check below depends on
                     // that.
                     var count = m_aEventSinkHelpers.Count;
-                    var dwCookie = 0;
+                    var index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            eventSinkHelper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[dwCookie];
+                            eventSinkHelper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Helpers created by the other add methods get a different delegate
                             // field, so they do not match here.
                             if (eventSinkHelper.m_OnGetDisplayColumnsDelegate != null && (eventSinkHelper.m_OnGetDisplayColumnsDelegate.Equals(eventSink) ? 1 : 0) != 0)
                             {
                                 // RemoveAt shifts the later entries down. The loop breaks straight
                                 // after, so the shifted index is never used.
-                                m_aEventSinkHelpers.RemoveAt(dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 // Stops COM calls to this helper, using the cookie saved when it
                                 // was advised.
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -131,15 +131,15 @@ namespace GalneNix
                                 }
                                 break;
                             }
-                            dwCookie++;
+                            index++;
                         }
-                        while (dwCookie < count);
+                        while (index < count);
                     }
                 }
             }
             finally
             {
-                if (dwCookie4)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -155,10 +155,10 @@ namespace GalneNix
         {
             _INautilusExplorerControlEvents_SinkHelper eventSinkHelper;
             int cookie;
-            var dwCookie = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_ConnectionPoint == null)
                 {
                     Init();
@@ -172,7 +172,7 @@ namespace GalneNix
             }
             finally
             {
-                if (dwCookie)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -187,22 +187,22 @@ namespace GalneNix
         public void remove_OnGetEntityColumns(_INautilusExplorerControlEvents_OnGetEntityColumnsEventHandler eventSink)
         {
             _INautilusExplorerControlEvents_SinkHelper eventSinkHelper;
-            var dwCookie4 = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie4);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
                     var count = m_aEventSinkHelpers.Count;
-                    var dwCookie = 0;
+                    var index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            eventSinkHelper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[dwCookie];
+                            eventSinkHelper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if (eventSinkHelper.m_OnGetEntityColumnsDelegate != null && (eventSinkHelper.m_OnGetEntityColumnsDelegate.Equals(eventSink) ? 1 : 0) != 0)
                             {
-                                m_aEventSinkHelpers.RemoveAt(dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
@@ -212,15 +212,15 @@ namespace GalneNix
                                 }
                                 break;
                             }
-                            dwCookie++;
+                            index++;
                         }
-                        while (dwCookie < count);
+                        while (index < count);
                     }
                 }
             }
             finally
             {
-                if (dwCookie4)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -235,10 +235,10 @@ namespace GalneNix
         {
             _INautilusExplorerControlEvents_SinkHelper eventSinkHelper;
             int cookie;
-            var dwCookie = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_ConnectionPoint == null)
                 {
                     Init();
@@ -252,7 +252,7 @@ namespace GalneNix
             }
             finally
             {
-                if (dwCookie)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -265,22 +265,22 @@ namespace GalneNix
         public void remove_OnGetFolderArguments(_INautilusExplorerControlEvents_OnGetFolderArgumentsEventHandler eventSink)
         {
             _INautilusExplorerControlEvents_SinkHelper eventSinkHelper;
-            var dwCookie4 = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie4);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
                     var count = m_aEventSinkHelpers.Count;
-                    var dwCookie = 0;
+                    var index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            eventSinkHelper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[dwCookie];
+                            eventSinkHelper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if (eventSinkHelper.m_OnGetFolderArgumentsDelegate != null && (eventSinkHelper.m_OnGetFolderArgumentsDelegate.Equals(eventSink) ? 1 : 0) != 0)
                             {
-                                m_aEventSinkHelpers.RemoveAt(dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
@@ -290,15 +290,15 @@ namespace GalneNix
                                 }
                                 break;
                             }
-                            dwCookie++;
+                            index++;
                         }
-                        while (dwCookie < count);
+                        while (index < count);
                     }
                 }
             }
             finally
             {
-                if (dwCookie4)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -312,10 +312,10 @@ namespace GalneNix
         {
             _INautilusExplorerControlEvents_SinkHelper eventSinkHelper;
             int cookie;
-            var dwCookie = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_ConnectionPoint == null)
                 {
                     Init();
@@ -329,7 +329,7 @@ namespace GalneNix
             }
             finally
             {
-                if (dwCookie)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }

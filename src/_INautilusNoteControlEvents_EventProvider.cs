@@ -34,10 +34,10 @@ namespace GalneNix
 		private void Init()
 		{
 			IConnectionPoint connectionPoint = null;
-			Guid gUID = new Guid(0x13081F46, 0xADBE, 0x48A8, 0xA1, 207, 0xF3, 0xAB, 0x8F, 180, 4, 0x90);
+			Guid eventId = new Guid(0x13081F46, 0xADBE, 0x48A8, 0xA1, 207, 0xF3, 0xAB, 0x8F, 180, 4, 0x90);
 			// If the container does not offer that interface, FindConnectionPoint throws and
 			// neither field is assigned.
-			m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPoint);
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out connectionPoint);
 			m_ConnectionPoint = connectionPoint;
 			m_aEventSinkHelpers = new ArrayList();
 		}
@@ -57,13 +57,13 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
 				// Advise runs before the helper is stored, so if it throws the list is unchanged.
 				// The returned cookie is the only handle for unadvising this sink later.
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnCreateTextNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnCreateTextNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -81,19 +81,19 @@ namespace GalneNix
 					// count is read before RemoveAt, so it still includes the helper being
 					// removed.
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							// Delegate Equals compares target and method, so a new delegate built
 							// from the same method on the same object matches.
 							if (helper.m_OnCreateTextNoteDelegate != null && helper.m_OnCreateTextNoteDelegate.Equals(handler))
 							{
 								// The helper leaves the list before Unadvise is called with its
 								// cookie.
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								// count covers helpers of every event kind, so the connection
 								// point is released only when the last subscription of any kind
@@ -109,8 +109,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -132,11 +132,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnCreateWebNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnCreateWebNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -151,15 +151,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnCreateWebNoteDelegate != null && helper.m_OnCreateWebNoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -169,8 +169,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -193,11 +193,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnCreateRichTextNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnCreateRichTextNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -212,15 +212,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnCreateRichTextNoteDelegate != null && helper.m_OnCreateRichTextNoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -230,8 +230,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -253,11 +253,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnCreateOLENoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnCreateOLENoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -272,15 +272,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnCreateOLENoteDelegate != null && helper.m_OnCreateOLENoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -290,8 +290,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -313,11 +313,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnReadTextNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnReadTextNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -331,15 +331,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnReadTextNoteDelegate != null && helper.m_OnReadTextNoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -349,8 +349,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -372,11 +372,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnReadWebNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnReadWebNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -390,15 +390,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnReadWebNoteDelegate != null && helper.m_OnReadWebNoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -408,8 +408,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -432,11 +432,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnReadRichTextNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnReadRichTextNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -451,15 +451,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnReadRichTextNoteDelegate != null && helper.m_OnReadRichTextNoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -469,8 +469,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -492,11 +492,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnReadOLENoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnReadOLENoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -510,15 +510,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnReadOLENoteDelegate != null && helper.m_OnReadOLENoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -528,8 +528,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -551,11 +551,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnUpdateTextNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnUpdateTextNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -570,15 +570,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnUpdateTextNoteDelegate != null && helper.m_OnUpdateTextNoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -588,8 +588,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -611,11 +611,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnUpdateWebNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnUpdateWebNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -629,15 +629,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnUpdateWebNoteDelegate != null && helper.m_OnUpdateWebNoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -647,8 +647,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -671,11 +671,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnUpdateRichTextNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnUpdateRichTextNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -690,15 +690,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnUpdateRichTextNoteDelegate != null && helper.m_OnUpdateRichTextNoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -708,8 +708,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -731,11 +731,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnUpdateOLENoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnUpdateOLENoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -749,15 +749,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnUpdateOLENoteDelegate != null && helper.m_OnUpdateOLENoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -767,8 +767,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}
@@ -791,11 +791,11 @@ namespace GalneNix
 					Init();
 				}
 				int cookie = 0;
-				_INautilusNoteControlEvents_SinkHelper item = new _INautilusNoteControlEvents_SinkHelper();
-				m_ConnectionPoint.Advise(item, out cookie);
-				item.m_dwCookie = cookie;
-				item.m_OnDeleteNoteDelegate = handler;
-				m_aEventSinkHelpers.Add(item);
+				_INautilusNoteControlEvents_SinkHelper helper = new _INautilusNoteControlEvents_SinkHelper();
+				m_ConnectionPoint.Advise(helper, out cookie);
+				helper.m_dwCookie = cookie;
+				helper.m_OnDeleteNoteDelegate = handler;
+				m_aEventSinkHelpers.Add(helper);
 			}
 		}
 
@@ -809,15 +809,15 @@ namespace GalneNix
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int num = 0;
+					int index = 0;
 					if (0 < count)
 					{
 						while (true)
 						{
-							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[num];
+							_INautilusNoteControlEvents_SinkHelper helper = (_INautilusNoteControlEvents_SinkHelper)m_aEventSinkHelpers[index];
 							if (helper.m_OnDeleteNoteDelegate != null && helper.m_OnDeleteNoteDelegate.Equals(handler))
 							{
-								m_aEventSinkHelpers.RemoveAt(num);
+								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(helper.m_dwCookie);
 								if (count <= 1)
 								{
@@ -827,8 +827,8 @@ namespace GalneNix
 								}
 								break;
 							}
-							num++;
-							if (num >= count)
+							index++;
+							if (index >= count)
 							{
 								break;
 							}

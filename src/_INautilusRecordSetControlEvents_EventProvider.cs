@@ -38,10 +38,10 @@ namespace GalneNix
         {
             _INautilusRecordSetControlEvents_SinkHelper eventSinkHelper;
             int cookie;
-            var dwCookie = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_ConnectionPoint == null)
                 {
                     Init();
@@ -58,7 +58,7 @@ namespace GalneNix
             }
             finally
             {
-                if (dwCookie)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -71,22 +71,22 @@ namespace GalneNix
         public void remove_OnOpenADORecordSet(_INautilusRecordSetControlEvents_OnOpenADORecordSetEventHandler eventSink)
         {
             _INautilusRecordSetControlEvents_SinkHelper eventSinkHelper;
-            var dwCookie4 = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie4);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
                     var count = m_aEventSinkHelpers.Count;
-                    var dwCookie = 0;
+                    var index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            eventSinkHelper = (_INautilusRecordSetControlEvents_SinkHelper)m_aEventSinkHelpers[dwCookie];
+                            eventSinkHelper = (_INautilusRecordSetControlEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if (eventSinkHelper.m_OnOpenADORecordSetDelegate != null && (eventSinkHelper.m_OnOpenADORecordSetDelegate.Equals(eventSink) ? 1 : 0) != 0)
                             {
-                                m_aEventSinkHelpers.RemoveAt(dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 // Count was read before RemoveAt, so 1 here means the list is now
                                 // empty. The connection point is released so the next add calls
@@ -99,15 +99,15 @@ namespace GalneNix
                                 }
                                 break;
                             }
-                            dwCookie++;
+                            index++;
                         }
-                        while (dwCookie < count);
+                        while (index < count);
                     }
                 }
             }
             finally
             {
-                if (dwCookie4)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -121,10 +121,10 @@ namespace GalneNix
         {
             _INautilusRecordSetControlEvents_SinkHelper eventSinkHelper;
             int cookie;
-            var dwCookie = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_ConnectionPoint == null)
                 {
                     Init();
@@ -138,7 +138,7 @@ namespace GalneNix
             }
             finally
             {
-                if (dwCookie)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }
@@ -151,22 +151,22 @@ namespace GalneNix
         public void remove_OnDestroyRecordSet(_INautilusRecordSetControlEvents_OnDestroyRecordSetEventHandler eventSink)
         {
             _INautilusRecordSetControlEvents_SinkHelper eventSinkHelper;
-            var dwCookie4 = default(bool);
+            var lockTaken = default(bool);
             try
             {
-                Monitor.Enter(this, ref dwCookie4);
+                Monitor.Enter(this, ref lockTaken);
                 if (m_aEventSinkHelpers != null)
                 {
                     var count = m_aEventSinkHelpers.Count;
-                    var dwCookie = 0;
+                    var index = 0;
                     if (0 < count)
                     {
                         do
                         {
-                            eventSinkHelper = (_INautilusRecordSetControlEvents_SinkHelper)m_aEventSinkHelpers[dwCookie];
+                            eventSinkHelper = (_INautilusRecordSetControlEvents_SinkHelper)m_aEventSinkHelpers[index];
                             if (eventSinkHelper.m_OnDestroyRecordSetDelegate != null && (eventSinkHelper.m_OnDestroyRecordSetDelegate.Equals(eventSink) ? 1 : 0) != 0)
                             {
-                                m_aEventSinkHelpers.RemoveAt(dwCookie);
+                                m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
                                 if (count <= 1)
                                 {
@@ -176,15 +176,15 @@ namespace GalneNix
                                 }
                                 break;
                             }
-                            dwCookie++;
+                            index++;
                         }
-                        while (dwCookie < count);
+                        while (index < count);
                     }
                 }
             }
             finally
             {
-                if (dwCookie4)
+                if (lockTaken)
                 {
                     Monitor.Exit(this);
                 }

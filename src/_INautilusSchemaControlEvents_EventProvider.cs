@@ -104,10 +104,10 @@ namespace GalneNix
         /// </summary>
         private void Init()
         {
-            IConnectionPoint tmp = null;
+            IConnectionPoint connectionPoint = null;
             // The Guid constructor needs exactly 16 bytes; any other length throws
             // ArgumentException.
-            Guid tmp2 =
+            Guid eventId =
                 new Guid(new byte[] { 0x09, 0xE5, 0x40, 0x2C,
                                       0xCF, 0x0B, 0xF7, 0x47,
                                       0x82, 0xBB, 0xB9, 0x09,
@@ -115,8 +115,8 @@ namespace GalneNix
                         );
             // The container is asked for the connection point of the event interface with this
             // IID. If this throws, m_ConnectionPoint stays null and the next add tries again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-            m_ConnectionPoint = (IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out connectionPoint);
+            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
             // A new list is created only here, always paired with a newly found connection point.
             m_aEventSinkHelpers = new ArrayList();
         }
@@ -131,17 +131,17 @@ namespace GalneNix
                 // after the last handler was removed and the connection point released.
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
                 // Each handler gets its own sink and its own cookie. Advise runs before the helper
                 // is stored, so if it throws, the list is left unchanged.
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie is stored on the helper so the matching remove can Unadvise this sink
                 // alone.
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnEntityIdFromNameDelegate = pDelegate;
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnEntityIdFromNameDelegate = pDelegate;
                 // List order has no meaning; removal searches by delegate.
-                m_aEventSinkHelpers.Add(tmp);
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -149,26 +149,26 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 // A null list means no handler is attached. Removing then, or removing a delegate
                 // that was never added, does nothing.
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
                         // Each helper carries only the delegate it was created for, so helpers of
                         // other events have this field null and are skipped. Delegate Equals
                         // compares target and method, so a different delegate instance for the
                         // same method also matches.
-                        if (tmp.m_OnEntityIdFromNameDelegate != null && tmp.m_OnEntityIdFromNameDelegate.Equals(pDelegate))
+                        if (sinkHelper.m_OnEntityIdFromNameDelegate != null && sinkHelper.m_OnEntityIdFromNameDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
+                            m_aEventSinkHelpers.RemoveAt(index);
                             // The cookie saved at add time names exactly this sink to the source,
                             // so other handlers for the same event stay connected.
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // count was read before RemoveAt and the loop stops right after, so
                             // count <= 1 means this helper was the only one left. The list holds
                             // helpers for every event, so the connection point is released only
@@ -201,12 +201,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnEntityNameFromIdDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnEntityNameFromIdDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -218,18 +218,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnEntityNameFromIdDelegate != null && tmp.m_OnEntityNameFromIdDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnEntityNameFromIdDelegate != null && sinkHelper.m_OnEntityNameFromIdDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -252,12 +252,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnEntityIconNamesDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnEntityIconNamesDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -269,18 +269,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnEntityIconNamesDelegate != null && tmp.m_OnEntityIconNamesDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnEntityIconNamesDelegate != null && sinkHelper.m_OnEntityIconNamesDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -303,12 +303,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetEntityTableIdDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetEntityTableIdDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -319,18 +319,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetEntityTableIdDelegate != null && tmp.m_OnGetEntityTableIdDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetEntityTableIdDelegate != null && sinkHelper.m_OnGetEntityTableIdDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -353,12 +353,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetEntityKeyFieldIdDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetEntityKeyFieldIdDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -369,18 +369,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetEntityKeyFieldIdDelegate != null && tmp.m_OnGetEntityKeyFieldIdDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetEntityKeyFieldIdDelegate != null && sinkHelper.m_OnGetEntityKeyFieldIdDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -403,12 +403,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetEntityNameFieldIdDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetEntityNameFieldIdDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -419,18 +419,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetEntityNameFieldIdDelegate != null && tmp.m_OnGetEntityNameFieldIdDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetEntityNameFieldIdDelegate != null && sinkHelper.m_OnGetEntityNameFieldIdDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -453,12 +453,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetEntityFilterIdDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetEntityFilterIdDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -469,18 +469,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetEntityFilterIdDelegate != null && tmp.m_OnGetEntityFilterIdDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetEntityFilterIdDelegate != null && sinkHelper.m_OnGetEntityFilterIdDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -503,12 +503,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetTableDatabaseNameDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetTableDatabaseNameDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -519,18 +519,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetTableDatabaseNameDelegate != null && tmp.m_OnGetTableDatabaseNameDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetTableDatabaseNameDelegate != null && sinkHelper.m_OnGetTableDatabaseNameDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -553,12 +553,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetFieldDatabaseNameDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetFieldDatabaseNameDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -569,18 +569,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetFieldDatabaseNameDelegate != null && tmp.m_OnGetFieldDatabaseNameDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetFieldDatabaseNameDelegate != null && sinkHelper.m_OnGetFieldDatabaseNameDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -603,12 +603,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetTableExtraTableIdDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetTableExtraTableIdDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -619,18 +619,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetTableExtraTableIdDelegate != null && tmp.m_OnGetTableExtraTableIdDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetTableExtraTableIdDelegate != null && sinkHelper.m_OnGetTableExtraTableIdDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -653,12 +653,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetTableKeyFieldIdDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetTableKeyFieldIdDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -669,18 +669,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetTableKeyFieldIdDelegate != null && tmp.m_OnGetTableKeyFieldIdDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetTableKeyFieldIdDelegate != null && sinkHelper.m_OnGetTableKeyFieldIdDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -703,12 +703,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetFieldTableIdDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetFieldTableIdDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -719,18 +719,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetFieldTableIdDelegate != null && tmp.m_OnGetFieldTableIdDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetFieldTableIdDelegate != null && sinkHelper.m_OnGetFieldTableIdDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -753,12 +753,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnCheckFieldInTableDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnCheckFieldInTableDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -769,18 +769,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnCheckFieldInTableDelegate != null && tmp.m_OnCheckFieldInTableDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnCheckFieldInTableDelegate != null && sinkHelper.m_OnCheckFieldInTableDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -804,12 +804,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetTableIdFromDatabaseNameDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetTableIdFromDatabaseNameDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -820,18 +820,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetTableIdFromDatabaseNameDelegate != null && tmp.m_OnGetTableIdFromDatabaseNameDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetTableIdFromDatabaseNameDelegate != null && sinkHelper.m_OnGetTableIdFromDatabaseNameDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -854,12 +854,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetTableAllowVersioningDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetTableAllowVersioningDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -870,18 +870,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetTableAllowVersioningDelegate != null && tmp.m_OnGetTableAllowVersioningDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetTableAllowVersioningDelegate != null && sinkHelper.m_OnGetTableAllowVersioningDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);
@@ -905,12 +905,12 @@ namespace GalneNix
             {
                 if (m_ConnectionPoint == null)
                     Init();
-                _INautilusSchemaControlEvents_SinkHelper tmp = new _INautilusSchemaControlEvents_SinkHelper();
-                int cookieTmp = 0;
-                m_ConnectionPoint.Advise(tmp, out cookieTmp);
-                tmp.m_dwCookie = cookieTmp;
-                tmp.m_OnGetEntitySecurityItemPrefixDelegate = pDelegate;
-                m_aEventSinkHelpers.Add(tmp);
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper = new _INautilusSchemaControlEvents_SinkHelper();
+                int cookie = 0;
+                m_ConnectionPoint.Advise(sinkHelper, out cookie);
+                sinkHelper.m_dwCookie = cookie;
+                sinkHelper.m_OnGetEntitySecurityItemPrefixDelegate = pDelegate;
+                m_aEventSinkHelpers.Add(sinkHelper);
             }
         }
 
@@ -921,18 +921,18 @@ namespace GalneNix
         {
             lock (this)
             {
-                int count, key;
-                _INautilusSchemaControlEvents_SinkHelper tmp;
+                int count, index;
+                _INautilusSchemaControlEvents_SinkHelper sinkHelper;
                 if (m_aEventSinkHelpers != null)
                 {
                     count = m_aEventSinkHelpers.Count;
-                    for (key = 0; key < count; key++)
+                    for (index = 0; index < count; index++)
                     {
-                        tmp = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[key]);
-                        if (tmp.m_OnGetEntitySecurityItemPrefixDelegate != null && tmp.m_OnGetEntitySecurityItemPrefixDelegate.Equals(pDelegate))
+                        sinkHelper = (_INautilusSchemaControlEvents_SinkHelper)(m_aEventSinkHelpers[index]);
+                        if (sinkHelper.m_OnGetEntitySecurityItemPrefixDelegate != null && sinkHelper.m_OnGetEntitySecurityItemPrefixDelegate.Equals(pDelegate))
                         {
-                            m_aEventSinkHelpers.RemoveAt(key);
-                            m_ConnectionPoint.Unadvise(tmp.m_dwCookie);
+                            m_aEventSinkHelpers.RemoveAt(index);
+                            m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             if (count <= 1)
                             {
                                 Marshal.ReleaseComObject(m_ConnectionPoint);

@@ -26,12 +26,12 @@ internal sealed partial class _INautilusUserControlEvents_EventProvider : _INaut
     /// </summary>
     void Init()
     {
-        IConnectionPoint tmp = null;
+        IConnectionPoint connectionPoint = null;
         // These bytes are the interface GUID requested from the container. They must match the
         // event interface the control exposes, or the lookup fails.
         Guid guid = new Guid(new Byte[] { 0,113,80,241,229,57,120,73,172,76,93,86,162,182,13,48 });
-        m_ConnectionPointContainer.FindConnectionPoint(ref guid, out tmp);
-        m_ConnectionPoint = (IConnectionPoint)tmp;
+        m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
+        m_ConnectionPoint = (IConnectionPoint)connectionPoint;
         m_aEventSinkHelpers = new ArrayList();
         return;
     }

@@ -37,7 +37,7 @@ namespace GalneNix
             // container without this connection point makes the add throw before any sink is
             // created.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out localConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) localConnectionPoint;
+            this.m_ConnectionPoint = localConnectionPoint;
             // Init runs only while m_ConnectionPoint is null, so replacing the list here never
             // drops sinks that are still advised.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -678,7 +678,7 @@ namespace GalneNix
             eventId = new Guid(__eventId);
             // A failing HRESULT here is thrown, so the add fails before a sink is made.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out localConnectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) localConnectionPoint;
+            this.m_ConnectionPoint = localConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

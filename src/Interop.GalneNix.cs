@@ -76,7 +76,7 @@ namespace GalneNix
             // A failing lookup surfaces as an exception before m_ConnectionPoint is assigned, so
             // the field stays null and the next add retries Init.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out pConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             // Init runs only while m_ConnectionPoint is null. In this class that is before the
             // first add and after the last remove, when the list is null as well.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -344,7 +344,7 @@ namespace GalneNix
                         114,
                         37});
             m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out pConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pConnectionPoint));
+            m_ConnectionPoint = pConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

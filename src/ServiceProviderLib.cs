@@ -41,7 +41,7 @@ namespace GalneNix {
             // A failing HRESULT from FindConnectionPoint surfaces as an exception.
             // m_ConnectionPoint then stays null, so the next add tries the lookup again.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_OnCheckOut(_INautilusLicensingControlEvents_OnCheckOutEventHandler h)
@@ -432,7 +432,7 @@ namespace GalneNix {
             // A failure here throws and leaves m_ConnectionPoint null, so the next add retries the
             // lookup.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         /// <summary>

@@ -82,7 +82,7 @@ namespace GalneNix
 				sinkHelper.m_dwCookie = pdwCookie;
 				// The helper is new, so its delegate is null and Combine returns handler itself.
 				// Each helper therefore carries exactly one handler.
-				sinkHelper.m_OnGetUsernameDelegate = (_INautilusDBConnectionControlEvents_OnGetUsernameEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetUsernameDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetUsernameDelegate = (_INautilusDBConnectionControlEvents_OnGetUsernameEventHandler)Delegate.Combine(sinkHelper.m_OnGetUsernameDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -166,7 +166,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetPasswordDelegate = (_INautilusDBConnectionControlEvents_OnGetPasswordEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetPasswordDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetPasswordDelegate = (_INautilusDBConnectionControlEvents_OnGetPasswordEventHandler)Delegate.Combine(sinkHelper.m_OnGetPasswordDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -239,7 +239,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetServerNameDelegate = (_INautilusDBConnectionControlEvents_OnGetServerNameEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerNameDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetServerNameDelegate = (_INautilusDBConnectionControlEvents_OnGetServerNameEventHandler)Delegate.Combine(sinkHelper.m_OnGetServerNameDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -311,7 +311,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetServerTypeDelegate = (_INautilusDBConnectionControlEvents_OnGetServerTypeEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerTypeDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetServerTypeDelegate = (_INautilusDBConnectionControlEvents_OnGetServerTypeEventHandler)Delegate.Combine(sinkHelper.m_OnGetServerTypeDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -384,7 +384,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetServerDetailsDelegate = (_INautilusDBConnectionControlEvents_OnGetServerDetailsEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerDetailsDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetServerDetailsDelegate = (_INautilusDBConnectionControlEvents_OnGetServerDetailsEventHandler)Delegate.Combine(sinkHelper.m_OnGetServerDetailsDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -456,7 +456,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetServerExtraDelegate = (_INautilusDBConnectionControlEvents_OnGetServerExtraEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerExtraDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetServerExtraDelegate = (_INautilusDBConnectionControlEvents_OnGetServerExtraEventHandler)Delegate.Combine(sinkHelper.m_OnGetServerExtraDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -529,7 +529,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetServerIsProxyDelegate = (_INautilusDBConnectionControlEvents_OnGetServerIsProxyEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetServerIsProxyDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetServerIsProxyDelegate = (_INautilusDBConnectionControlEvents_OnGetServerIsProxyEventHandler)Delegate.Combine(sinkHelper.m_OnGetServerIsProxyDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -602,7 +602,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetSessionIdDelegate = (_INautilusDBConnectionControlEvents_OnGetSessionIdEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetSessionIdDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetSessionIdDelegate = (_INautilusDBConnectionControlEvents_OnGetSessionIdEventHandler)Delegate.Combine(sinkHelper.m_OnGetSessionIdDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -675,7 +675,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetTableHasChangedDelegate = (_INautilusDBConnectionControlEvents_OnGetTableHasChangedEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetTableHasChangedDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetTableHasChangedDelegate = (_INautilusDBConnectionControlEvents_OnGetTableHasChangedEventHandler)Delegate.Combine(sinkHelper.m_OnGetTableHasChangedDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -748,7 +748,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetADOConnectionStringDelegate = (_INautilusDBConnectionControlEvents_OnGetADOConnectionStringEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetADOConnectionStringDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetADOConnectionStringDelegate = (_INautilusDBConnectionControlEvents_OnGetADOConnectionStringEventHandler)Delegate.Combine(sinkHelper.m_OnGetADOConnectionStringDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -821,7 +821,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnAddTableDelegate = (_INautilusDBConnectionControlEvents_OnAddTableEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnAddTableDelegate, (Delegate)handler);
+				sinkHelper.m_OnAddTableDelegate = (_INautilusDBConnectionControlEvents_OnAddTableEventHandler)Delegate.Combine(sinkHelper.m_OnAddTableDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -894,7 +894,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnCommitWorkDelegate = (_INautilusDBConnectionControlEvents_OnCommitWorkEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnCommitWorkDelegate, (Delegate)handler);
+				sinkHelper.m_OnCommitWorkDelegate = (_INautilusDBConnectionControlEvents_OnCommitWorkEventHandler)Delegate.Combine(sinkHelper.m_OnCommitWorkDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -967,7 +967,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnGetLimsUserPwdDelegate = (_INautilusDBConnectionControlEvents_OnGetLimsUserPwdEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnGetLimsUserPwdDelegate, (Delegate)handler);
+				sinkHelper.m_OnGetLimsUserPwdDelegate = (_INautilusDBConnectionControlEvents_OnGetLimsUserPwdEventHandler)Delegate.Combine(sinkHelper.m_OnGetLimsUserPwdDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -1040,7 +1040,7 @@ namespace GalneNix
 				int pdwCookie = default(int);
 				m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
-				sinkHelper.m_OnCheckUserPasswordDelegate = (_INautilusDBConnectionControlEvents_OnCheckUserPasswordEventHandler)Delegate.Combine((Delegate)sinkHelper.m_OnCheckUserPasswordDelegate, (Delegate)handler);
+				sinkHelper.m_OnCheckUserPasswordDelegate = (_INautilusDBConnectionControlEvents_OnCheckUserPasswordEventHandler)Delegate.Combine(sinkHelper.m_OnCheckUserPasswordDelegate, handler);
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally

@@ -71,7 +71,7 @@ internal sealed partial class _INautilusFilterControlEvents_EventProvider : _INa
         // The GUID of the filter event interface. It must match what the control exposes.
         Guid guid = new Guid(new Byte[] { 201,225,143,39,121,167,97,70,128,207,159,12,70,241,91,228 });
         m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-        m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+        m_ConnectionPoint = connectionPoint;
         m_aEventSinkHelpers = new ArrayList();
         return;
     }

@@ -35,25 +35,25 @@ namespace GalneNix
 			// component does not expose it.
 			Guid riid = new Guid(new byte[16]
 			{
-				(byte)94,
-				(byte)151,
-				(byte)1,
-				(byte)58,
-				(byte)73,
-				(byte)240,
-				(byte)22,
-				(byte)76,
-				(byte)165,
-				(byte)196,
-				(byte)128,
-				(byte)180,
-				(byte)46,
-				(byte)179,
-				(byte)22,
-				(byte)69
+				94,
+				151,
+				1,
+				58,
+				73,
+				240,
+				22,
+				76,
+				165,
+				196,
+				128,
+				180,
+				46,
+				179,
+				22,
+				69
 			});
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)ppCP;
+			this.m_ConnectionPoint = ppCP;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -70,10 +70,10 @@ namespace GalneNix
 					this.Init();
 				}
 				_INautilusPopupMenuControlEvents_SinkHelper sinkHelper = new _INautilusPopupMenuControlEvents_SinkHelper();
-				int pdwCookie = (int)0;
+				int pdwCookie = 0;
 				// Advise runs before the helper is stored, so a failed Advise leaves the list
 				// unchanged. The returned cookie is the only way to Unadvise this sink later.
-				this.m_ConnectionPoint.Advise((object)(sinkHelper), out pdwCookie);
+				this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_OnPopupMenuDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -91,7 +91,7 @@ namespace GalneNix
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int index = (int)0;
+					int index = 0;
 					if (index < count)
 					{
 						while (true)
@@ -106,7 +106,7 @@ namespace GalneNix
 								// Init again.
 								if (count <= 1)
 								{
-									Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+									Marshal.ReleaseComObject(this.m_ConnectionPoint);
 									this.m_ConnectionPoint = null;
 									this.m_aEventSinkHelpers = null;
 									break;
@@ -134,8 +134,8 @@ namespace GalneNix
 					this.Init();
 				}
 				_INautilusPopupMenuControlEvents_SinkHelper sinkHelper = new _INautilusPopupMenuControlEvents_SinkHelper();
-				int pdwCookie = (int)0;
-				this.m_ConnectionPoint.Advise((object)(sinkHelper), out pdwCookie);
+				int pdwCookie = 0;
+				this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_OnPopupMenuAtPositionDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -152,7 +152,7 @@ namespace GalneNix
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int index = (int)0;
+					int index = 0;
 					if (index < count)
 					{
 						while (true)
@@ -164,7 +164,7 @@ namespace GalneNix
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
-									Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+									Marshal.ReleaseComObject(this.m_ConnectionPoint);
 									this.m_ConnectionPoint = null;
 									this.m_aEventSinkHelpers = null;
 									break;
@@ -192,8 +192,8 @@ namespace GalneNix
 					this.Init();
 				}
 				_INautilusPopupMenuControlEvents_SinkHelper sinkHelper = new _INautilusPopupMenuControlEvents_SinkHelper();
-				int pdwCookie = (int)0;
-				this.m_ConnectionPoint.Advise((object)(sinkHelper), out pdwCookie);
+				int pdwCookie = 0;
+				this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_OnPopupMenuSelectDefaultDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -210,7 +210,7 @@ namespace GalneNix
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int index = (int)0;
+					int index = 0;
 					if (index < count)
 					{
 						while (true)
@@ -222,7 +222,7 @@ namespace GalneNix
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
-									Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+									Marshal.ReleaseComObject(this.m_ConnectionPoint);
 									this.m_ConnectionPoint = null;
 									this.m_aEventSinkHelpers = null;
 									break;
@@ -250,8 +250,8 @@ namespace GalneNix
 					this.Init();
 				}
 				_INautilusPopupMenuControlEvents_SinkHelper sinkHelper = new _INautilusPopupMenuControlEvents_SinkHelper();
-				int pdwCookie = (int)0;
-				this.m_ConnectionPoint.Advise((object)(sinkHelper), out pdwCookie);
+				int pdwCookie = 0;
+				this.m_ConnectionPoint.Advise(sinkHelper, out pdwCookie);
 				sinkHelper.m_dwCookie = pdwCookie;
 				sinkHelper.m_OnPopupMenuSelectByNameDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
@@ -268,7 +268,7 @@ namespace GalneNix
 				if (this.m_aEventSinkHelpers != null)
 				{
 					int count = this.m_aEventSinkHelpers.Count;
-					int index = (int)0;
+					int index = 0;
 					if (index < count)
 					{
 						while (true)
@@ -280,7 +280,7 @@ namespace GalneNix
 								this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 								if (count <= 1)
 								{
-									Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+									Marshal.ReleaseComObject(this.m_ConnectionPoint);
 									this.m_ConnectionPoint = null;
 									this.m_aEventSinkHelpers = null;
 									break;

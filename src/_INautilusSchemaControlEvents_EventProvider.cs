@@ -116,7 +116,7 @@ namespace GalneNix
             // The container is asked for the connection point of the event interface with this
             // IID. If this throws, m_ConnectionPoint stays null and the next add tries again.
             m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             // A new list is created only here, always paired with a newly found connection point.
             m_aEventSinkHelpers = new ArrayList();
         }

@@ -196,7 +196,7 @@ namespace GalneNix
 		/// </summary>
 		internal _INautilusSchemaControlEvents_SinkHelper()
 		{
-			this.m_dwCookie = (int)0;
+			this.m_dwCookie = 0;
 			this.m_OnEntityIdFromNameDelegate = null;
 			this.m_OnEntityNameFromIdDelegate = null;
 			this.m_OnEntityIconNamesDelegate = null;

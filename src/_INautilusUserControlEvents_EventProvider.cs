@@ -31,7 +31,7 @@ internal sealed partial class _INautilusUserControlEvents_EventProvider : _INaut
         // event interface the control exposes, or the lookup fails.
         Guid guid = new Guid(new Byte[] { 0,113,80,241,229,57,120,73,172,76,93,86,162,182,13,48 });
         m_ConnectionPointContainer.FindConnectionPoint(ref guid, out connectionPoint);
-        m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+        m_ConnectionPoint = connectionPoint;
         m_aEventSinkHelpers = new ArrayList();
         return;
     }

@@ -208,151 +208,25 @@ namespace GalneNix{
 	public delegate void _INautilusSchemaControlEvents_OnGetTableKeyFieldIdEventHandler([In] 
 			double tableId, out double fieldId);
 
-	/// <summary>
-	/// Dispatch-only source interface for host product and machine queries; each member returns its
-	/// answer as a BSTR return value rather than through an out parameter, unlike the schema
-	/// interface.
-	/// </summary>
-	[ComImport]
-	[Guid("A4FF13E1-9B76-4D1D-BC1B-3E3563040CBB")]
-	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
-	public interface _INautilusSystemControlEvents
+	[ComEventInterface(typeof(_INautilusSchemaControlEvents), typeof(_INautilusSchemaControlEvents_EventProvider))]
+	public interface _INautilusSchemaControlEvents_Event
 	{
-		/// <summary>
-		/// Attribute order on these members varies but has no effect; only the DispId ties a member
-		/// to the host's call.
-		/// </summary>
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[DispId(1)]
-		string OnGetProduct();
-
-		[DispId(2)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		string OnGetCompany();
-
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[DispId(3)]
-		string OnGetVersion();
-
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[DispId(4)]
-		string OnGetOsType();
-
-		[DispId(5)]
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		string OnGetCpuType();
-
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[DispId(6)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		string OnGetComputerName();
-
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[DispId(7)]
-		string OnGetComputerDetails();
+		event _INautilusSchemaControlEvents_OnEntityIdFromNameEventHandler OnEntityIdFromName;
+		event _INautilusSchemaControlEvents_OnEntityNameFromIdEventHandler OnEntityNameFromId;
+		event _INautilusSchemaControlEvents_OnEntityIconNamesEventHandler OnEntityIconNames;
+		event _INautilusSchemaControlEvents_OnGetEntityTableIdEventHandler OnGetEntityTableId;
+		event _INautilusSchemaControlEvents_OnGetEntityKeyFieldIdEventHandler OnGetEntityKeyFieldId;
+		event _INautilusSchemaControlEvents_OnGetEntityNameFieldIdEventHandler OnGetEntityNameFieldId;
+		event _INautilusSchemaControlEvents_OnGetEntityFilterIdEventHandler OnGetEntityFilterId;
+		event _INautilusSchemaControlEvents_OnGetTableDatabaseNameEventHandler OnGetTableDatabaseName;
+		event _INautilusSchemaControlEvents_OnGetFieldDatabaseNameEventHandler OnGetFieldDatabaseName;
+		event _INautilusSchemaControlEvents_OnGetTableExtraTableIdEventHandler OnGetTableExtraTableId;
+		event _INautilusSchemaControlEvents_OnGetTableKeyFieldIdEventHandler OnGetTableKeyFieldId;
+		event _INautilusSchemaControlEvents_OnGetFieldTableIdEventHandler OnGetFieldTableId;
+		event _INautilusSchemaControlEvents_OnCheckFieldInTableEventHandler OnCheckFieldInTable;
+		event _INautilusSchemaControlEvents_OnGetTableIdFromDatabaseNameEventHandler OnGetTableIdFromDatabaseName;
+		event _INautilusSchemaControlEvents_OnGetTableAllowVersioningEventHandler OnGetTableAllowVersioning;
+		event _INautilusSchemaControlEvents_OnGetEntitySecurityItemPrefixEventHandler OnGetEntitySecurityItemPrefix;
 	}
-
-	/// <summary>
-	/// System handlers take no arguments and return the BStr answer directly, matching the
-	/// return-value style of _INautilusSystemControlEvents.
-	/// </summary>
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusSystemControlEvents_OnGetCompanyEventHandler();
-
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusSystemControlEvents_OnGetComputerDetailsEventHandler();
-
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusSystemControlEvents_OnGetComputerNameEventHandler();
-
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusSystemControlEvents_OnGetCpuTypeEventHandler();
-
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusSystemControlEvents_OnGetOsTypeEventHandler();
-
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusSystemControlEvents_OnGetProductEventHandler();
-
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusSystemControlEvents_OnGetVersionEventHandler();
-
-	/// <summary>
-	/// Dispatch-only source interface for the current session; names come back as BSTR strings and
-	/// identifiers as doubles, so an id is read as a double and converted by the caller if an
-	/// integer is needed.
-	/// </summary>
-	[ComImport]
-	[Guid("F1507100-39E5-4978-AC4C-5D56A2B60D30")]
-	[TypeLibType(TypeLibTypeFlags.FDispatchable)]
-	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	public interface _INautilusUserControlEvents
-	{
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[DispId(1)]
-		string OnGetOperatorName();
-
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[DispId(2)]
-		double OnGetOperatorId();
-
-		[DispId(3)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		string OnGetRoleName();
-
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[DispId(4)]
-		double OnGetRoleId();
-
-		[DispId(5)]
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.BStr)]
-		string OnGetWorkstationName();
-
-		[MethodImplAttribute(MethodImplOptions.InternalCall)]
-		[DispId(6)]
-		double OnGetWorkstationId();
-	}
-
-	/// <summary>
-	/// Id handlers return a plain double with no marshalling attribute, since a double crosses the
-	/// dispatch boundary unchanged; the name handlers need the BStr return attribute.
-	/// </summary>
-	[ComVisible(false)]
-	public delegate double _INautilusUserControlEvents_OnGetOperatorIdEventHandler();
-
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusUserControlEvents_OnGetOperatorNameEventHandler();
-
-	[ComVisible(false)]
-	public delegate double _INautilusUserControlEvents_OnGetRoleIdEventHandler();
-
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusUserControlEvents_OnGetRoleNameEventHandler();
-
-	[ComVisible(false)]
-	public delegate double _INautilusUserControlEvents_OnGetWorkstationIdEventHandler();
-
-	[ComVisible(false)]
-	[return: MarshalAs(UnmanagedType.BStr)]
-	public delegate string _INautilusUserControlEvents_OnGetWorkstationNameEventHandler();
 
 }

@@ -1,0 +1,6 @@
+namespace GalneNix
+{
+    public enum ProcessXMLSetting
+    {
+    }
+}

@@ -19,11 +19,9 @@ namespace GalneNix
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint localConnectionPoint = null;
-            Guid eventId;
             // The 16-byte id of the image-list event interface. The same Guid(byte[]) byte-order
             // rule applies as in the system-control provider.
-            byte[] __eventId = { 0xCB, 0xDE, 0x26, 0x87, 0x78, 0xDE, 0x71, 0x42, 0x9A, 0xF7, 0xA8, 0x39, 0x9E, 0x78, 0x56, 0xD1 };
-            eventId = new Guid(__eventId);
+            Guid eventId = new Guid(new byte[] { 0xCB, 0xDE, 0x26, 0x87, 0x78, 0xDE, 0x71, 0x42, 0x9A, 0xF7, 0xA8, 0x39, 0x9E, 0x78, 0x56, 0xD1 });
             // A failing HRESULT here is thrown, so the add fails before a sink is made.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventId, out localConnectionPoint);
             this.m_ConnectionPoint = localConnectionPoint;

@@ -27,12 +27,10 @@ namespace GalneNix
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint localConnectionPoint = null;
-            Guid eventId;
             // Guid(byte[]) needs exactly 16 bytes and reads the first three fields little-endian,
             // so this array is not in the order of the GUID's text form. It names the event
             // interface whose connection point is looked up.
-            byte[] __eventId = { 0xE1, 0x13, 0xFF, 0xA4, 0x76, 0x9B, 0x1D, 0x4D, 0xBC, 0x1B, 0x3E, 0x35, 0x63, 0x04, 0x0C, 0xBB };
-            eventId = new Guid(__eventId);
+            Guid eventId = new Guid(new byte[] { 0xE1, 0x13, 0xFF, 0xA4, 0x76, 0x9B, 0x1D, 0x4D, 0xBC, 0x1B, 0x3E, 0x35, 0x63, 0x04, 0x0C, 0xBB });
             // ComTypes.IConnectionPointContainer turns a failing HRESULT into an exception, so a
             // container without this connection point makes the add throw before any sink is
             // created.

@@ -112,7 +112,7 @@ namespace GalneNix
                             eventSinkHelper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[index];
                             // Helpers created by the other add methods get a different delegate
                             // field, so they do not match here.
-                            if (eventSinkHelper.m_OnGetDisplayColumnsDelegate != null && (eventSinkHelper.m_OnGetDisplayColumnsDelegate.Equals(eventSink) ? 1 : 0) != 0)
+                            if (eventSinkHelper.m_OnGetDisplayColumnsDelegate != null && eventSinkHelper.m_OnGetDisplayColumnsDelegate.Equals(eventSink))
                             {
                                 // RemoveAt shifts the later entries down. The loop breaks straight
                                 // after, so the shifted index is never used.
@@ -200,7 +200,7 @@ namespace GalneNix
                         do
                         {
                             eventSinkHelper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[index];
-                            if (eventSinkHelper.m_OnGetEntityColumnsDelegate != null && (eventSinkHelper.m_OnGetEntityColumnsDelegate.Equals(eventSink) ? 1 : 0) != 0)
+                            if (eventSinkHelper.m_OnGetEntityColumnsDelegate != null && eventSinkHelper.m_OnGetEntityColumnsDelegate.Equals(eventSink))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -278,7 +278,7 @@ namespace GalneNix
                         do
                         {
                             eventSinkHelper = (_INautilusExplorerControlEvents_SinkHelper)m_aEventSinkHelpers[index];
-                            if (eventSinkHelper.m_OnGetFolderArgumentsDelegate != null && (eventSinkHelper.m_OnGetFolderArgumentsDelegate.Equals(eventSink) ? 1 : 0) != 0)
+                            if (eventSinkHelper.m_OnGetFolderArgumentsDelegate != null && eventSinkHelper.m_OnGetFolderArgumentsDelegate.Equals(eventSink))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);

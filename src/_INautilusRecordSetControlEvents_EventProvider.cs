@@ -84,7 +84,7 @@ namespace GalneNix
                         do
                         {
                             eventSinkHelper = (_INautilusRecordSetControlEvents_SinkHelper)m_aEventSinkHelpers[index];
-                            if (eventSinkHelper.m_OnOpenADORecordSetDelegate != null && (eventSinkHelper.m_OnOpenADORecordSetDelegate.Equals(eventSink) ? 1 : 0) != 0)
+                            if (eventSinkHelper.m_OnOpenADORecordSetDelegate != null && eventSinkHelper.m_OnOpenADORecordSetDelegate.Equals(eventSink))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);
@@ -164,7 +164,7 @@ namespace GalneNix
                         do
                         {
                             eventSinkHelper = (_INautilusRecordSetControlEvents_SinkHelper)m_aEventSinkHelpers[index];
-                            if (eventSinkHelper.m_OnDestroyRecordSetDelegate != null && (eventSinkHelper.m_OnDestroyRecordSetDelegate.Equals(eventSink) ? 1 : 0) != 0)
+                            if (eventSinkHelper.m_OnDestroyRecordSetDelegate != null && eventSinkHelper.m_OnDestroyRecordSetDelegate.Equals(eventSink))
                             {
                                 m_aEventSinkHelpers.RemoveAt(index);
                                 m_ConnectionPoint.Unadvise(eventSinkHelper.m_dwCookie);

@@ -7,7 +7,7 @@ using Xunit;
 namespace GalneNix.Tests
 {
     /// <summary>
-    /// The rules the jobs rest on: how the event providers advise and release sinks, how a sink
+    /// The rules the services rest on: how the event providers advise and release sinks, how a sink
     /// without the raised event's handler answers, and how a provider fails.
     /// </summary>
     public class ProviderRuleTests

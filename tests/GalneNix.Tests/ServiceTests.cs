@@ -7,25 +7,25 @@ using Xunit;
 namespace GalneNix.Tests
 {
     /// <summary>
-    /// One test per job: the front end's handlers added on a control's events, the control set up
-    /// with the front end, and a caller's calls through the service interface, which the stand-in
-    /// server turns into the control's events.
+    /// One test per service: the front end's handlers added on a control's events, the control set
+    /// up with the front end, and a caller's calls through the service interface, which the
+    /// stand-in server turns into the control's events.
     /// </summary>
-    public class JobTests
+    public class ServiceTests
     {
         [Fact]
         public void SystemAnswersProductAndComputerDetails()
         {
             var control = new ControlStandIn(typeof(_INautilusSystemControlEvents));
             var events = control.Events<_INautilusSystemControlEvents_Event>();
-            _INautilusSystemControlEvents_OnGetProductEventHandler product = () => "Lab " + typeof(JobTests).Name;
+            _INautilusSystemControlEvents_OnGetProductEventHandler product = () => "Lab " + typeof(ServiceTests).Name;
             _INautilusSystemControlEvents_OnGetComputerDetailsEventHandler details = () => Environment.ProcessorCount + " cores";
             events.OnGetProduct += product;
             events.OnGetComputerDetails += details;
             ((INautilusSystemControl)control).SetupDelegation(this);
             var system = control.Service<INautilusSystem>();
 
-            Assert.Equal("Lab JobTests", system.GetProduct());
+            Assert.Equal("Lab ServiceTests", system.GetProduct());
             Assert.Equal(Environment.ProcessorCount + " cores", system.GetComputerDetails());
 
             events.OnGetProduct -= product;

@@ -129,8 +129,8 @@ namespace GalneNix {
         }
 
         /// <summary>
-        /// Update and delete events hand back a string and a bool; only the shown code's ref-to-out
-        /// passing applies, and any meaning of the bool is left to the handler.
+        /// Update and delete events hand back the errors and whether the call succeeded; the sink
+        /// only passes the handler's out values back by reference and sets neither itself.
         /// </summary>
         public void OnUpdateTextNote(double EntityID, double noteEntryId, string text, ref string sErrors, ref bool success) {
 
